@@ -1,4 +1,3 @@
-using NationalInstruments.RFmx.Grpc;
 
 namespace NationalInstruments.RFmx.BTMX
 {

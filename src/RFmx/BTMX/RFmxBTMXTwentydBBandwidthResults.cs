@@ -1,4 +1,3 @@
-using NationalInstruments.ModularInstruments.RFmx;
 using NationalInstruments.RFmx.InstrMX;
 
 namespace NationalInstruments.RFmx.BTMX

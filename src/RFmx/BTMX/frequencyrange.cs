@@ -1,5 +1,4 @@
 using System;
-using NationalInstruments.ModularInstruments.RFmx;
 using NationalInstruments.RFmx.InstrMX;
 
 namespace NationalInstruments.RFmx.BTMX

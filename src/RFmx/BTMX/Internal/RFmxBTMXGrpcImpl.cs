@@ -1,10 +1,8 @@
 using Grpc.Core;
 using NationalInstruments.Grpc.NiRFmxBluetooth;
 using NationalInstruments.Restricted;
-using NationalInstruments.RFmx.InstrGrpc.Internal;
 using NationalInstruments.RFmx.InstrMX;
 using NationalInstruments.RFmx.InstrMX.Internal;
-using NationalInstruments.RFmx.BTGrpc.Internal;
 using System;
 using System.Linq;
 using System.Security;
@@ -120,7 +118,15 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             {
                 return TestForError(grpcMethod: () => RFmxBTMXGrpcMethods.DeleteSignalConfiguration(_grpcSessionInfo, Session.SignalConfigurationName));
             }
-            // When the driver error is to be ignored, no driver call is made and 0 is returned.
+            // When the driver error is to be ignored, the signal is still deleted, and any error is
+            // dropped and 0 is returned.
+            try
+            {
+                RFmxBTMXGrpcMethods.DeleteSignalConfiguration(_grpcSessionInfo, Session.SignalConfigurationName);
+            }
+            catch (RpcException)
+            {
+            }
             return 0;
         }
 

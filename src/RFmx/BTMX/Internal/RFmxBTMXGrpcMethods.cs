@@ -368,6 +368,34 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             return reply.Status;
         }
 
+        internal static int AnalyzeIQ(
+            RFmxInstrMXGrpcSessionInfo sessionInfo,
+            string selectorString,
+            string resultName,
+            double x0,
+            double dx,
+            ComplexSingle[] complexWaveformData,
+            bool reset,
+            out bool averagingDone)
+        {
+            NiRFmxBluetoothClient client =
+            sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            AnalyzeIQRequest request = new AnalyzeIQRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                ResultName = resultName,
+                X0 = x0,
+                Dx = dx,
+                Iq = { ToNIComplexNumberF32(complexWaveformData) },
+                Reset = Convert.ToInt32(reset)
+            };
+
+            AnalyzeIQResponse reply = client.AnalyzeIQ(request);
+            averagingDone = Convert.ToBoolean(reply.AveragingDone);
+            return reply.Status;
+        }
+
         /// <summary>
         /// The selector argument is sent as the new signal's name, not as a selector.
         /// </summary>
@@ -556,6 +584,19 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             CfgReferenceLevelResponse reply = client.CfgReferenceLevel(request);
             return reply.Status;
         }
+        internal static int CfgReferenceLevelUnits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, int referenceLevelUnits)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            CfgReferenceLevelUnitsRequest request = new CfgReferenceLevelUnitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                ReferenceLevelUnitsRaw = referenceLevelUnits
+            };
+
+            CfgReferenceLevelUnitsResponse reply = client.CfgReferenceLevelUnits(request);
+            return reply.Status;
+        }
         internal static int CfgExternalAttenuation(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double externalAttenuation)
         {
             NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
@@ -667,6 +708,20 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             };
 
             CfgLEDirectionFindingResponse reply = client.CfgLEDirectionFinding(request);
+            return reply.Status;
+        }
+        internal static int CfgDirectionFinding(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, int directionFindingMode, double cteLength)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            CfgDirectionFindingRequest request = new CfgDirectionFindingRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                DirectionFindingModeRaw = directionFindingMode,
+                CteLength = cteLength
+            };
+
+            CfgDirectionFindingResponse reply = client.CfgDirectionFinding(request);
             return reply.Status;
         }
 
@@ -820,6 +875,33 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             };
 
             ACPCfgNumberOfOffsetsResponse reply = client.ACPCfgNumberOfOffsets(request);
+            return reply.Status;
+        }
+        internal static int PowerRampCfgAveraging(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, int averagingEnabled, int averagingCount)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            PowerRampCfgAveragingRequest request = new PowerRampCfgAveragingRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                AveragingEnabledRaw = averagingEnabled,
+                AveragingCount = averagingCount
+            };
+
+            PowerRampCfgAveragingResponse reply = client.PowerRampCfgAveraging(request);
+            return reply.Status;
+        }
+        internal static int PowerRampCfgBurstSynchronizationType(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, int burstSynchronizationType)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            PowerRampCfgBurstSynchronizationTypeRequest request = new PowerRampCfgBurstSynchronizationTypeRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                BurstSynchronizationTypeRaw = burstSynchronizationType
+            };
+
+            PowerRampCfgBurstSynchronizationTypeResponse reply = client.PowerRampCfgBurstSynchronizationType(request);
             return reply.Status;
         }
 
@@ -1341,6 +1423,231 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             actualArraySize = reply.ActualArraySize;
             return reply.Status;
         }
+        internal static int ModAccFetchBRAccessCodeBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] brAccessCodeBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchBRAccessCodeBitsRequest request = new ModAccFetchBRAccessCodeBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchBRAccessCodeBitsResponse reply = client.ModAccFetchBRAccessCodeBits(request);
+            brAccessCodeBits = ToSbyte(reply.BrAccessCodeBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchBRHeaderBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] brHeaderBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchBRHeaderBitsRequest request = new ModAccFetchBRHeaderBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchBRHeaderBitsResponse reply = client.ModAccFetchBRHeaderBits(request);
+            brHeaderBits = ToSbyte(reply.BrHeaderBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchBRPayloadBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] brPayloadBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchBRPayloadBitsRequest request = new ModAccFetchBRPayloadBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchBRPayloadBitsResponse reply = client.ModAccFetchBRPayloadBits(request);
+            brPayloadBits = ToSbyte(reply.BrPayloadBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchEDRAccessCodeBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] edrAccessCodeBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchEDRAccessCodeBitsRequest request = new ModAccFetchEDRAccessCodeBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchEDRAccessCodeBitsResponse reply = client.ModAccFetchEDRAccessCodeBits(request);
+            edrAccessCodeBits = ToSbyte(reply.EdrAccessCodeBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchEDRHeaderBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] edrHeaderBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchEDRHeaderBitsRequest request = new ModAccFetchEDRHeaderBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchEDRHeaderBitsResponse reply = client.ModAccFetchEDRHeaderBits(request);
+            edrHeaderBits = ToSbyte(reply.EdrHeaderBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchEDRPayloadBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] edrPayloadBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchEDRPayloadBitsRequest request = new ModAccFetchEDRPayloadBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchEDRPayloadBitsResponse reply = client.ModAccFetchEDRPayloadBits(request);
+            edrPayloadBits = ToSbyte(reply.EdrPayloadBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchEDRSynchronizationSequenceBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] edrSynchronizationSequenceBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchEDRSynchronizationSequenceBitsRequest request = new ModAccFetchEDRSynchronizationSequenceBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchEDRSynchronizationSequenceBitsResponse reply = client.ModAccFetchEDRSynchronizationSequenceBits(request);
+            edrSynchronizationSequenceBits = ToSbyte(reply.EdrSynchronizationSequenceBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchEDRTrailerBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] edrTrailerBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchEDRTrailerBitsRequest request = new ModAccFetchEDRTrailerBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchEDRTrailerBitsResponse reply = client.ModAccFetchEDRTrailerBits(request);
+            edrTrailerBits = ToSbyte(reply.EdrTrailerBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLEAccessAddressBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] leAccessAddressBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLEAccessAddressBitsRequest request = new ModAccFetchLEAccessAddressBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLEAccessAddressBitsResponse reply = client.ModAccFetchLEAccessAddressBits(request);
+            leAccessAddressBits = ToSbyte(reply.LeAccessAddressBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLECodingIndicatorBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] leCodingIndicatorBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLECodingIndicatorBitsRequest request = new ModAccFetchLECodingIndicatorBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLECodingIndicatorBitsResponse reply = client.ModAccFetchLECodingIndicatorBits(request);
+            leCodingIndicatorBits = ToSbyte(reply.LeCodingIndicatorBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLECRCBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] leCrcBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLECRCBitsRequest request = new ModAccFetchLECRCBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLECRCBitsResponse reply = client.ModAccFetchLECRCBits(request);
+            leCrcBits = ToSbyte(reply.LeCrcBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLEPDUBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] lePduBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLEPDUBitsRequest request = new ModAccFetchLEPDUBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLEPDUBitsResponse reply = client.ModAccFetchLEPDUBits(request);
+            lePduBits = ToSbyte(reply.LePduBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLEPreambleBits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] lePreambleBits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLEPreambleBitsRequest request = new ModAccFetchLEPreambleBitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLEPreambleBitsResponse reply = client.ModAccFetchLEPreambleBits(request);
+            lePreambleBits = ToSbyte(reply.LePreambleBits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLETERM1Bits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] leTerm1Bits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLETERM1BitsRequest request = new ModAccFetchLETERM1BitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLETERM1BitsResponse reply = client.ModAccFetchLETERM1Bits(request);
+            leTerm1Bits = ToSbyte(reply.LeTerm1Bits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
+        internal static int ModAccFetchLETERM2Bits(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, ref sbyte[] leTerm2Bits, out int actualArraySize)
+        {
+            NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
+            ModAccFetchLETERM2BitsRequest request = new ModAccFetchLETERM2BitsRequest
+            {
+                Instrument = sessionInfo.Session,
+                SelectorString = selectorString,
+                Timeout = timeout
+            };
+
+            ModAccFetchLETERM2BitsResponse reply = client.ModAccFetchLETERM2Bits(request);
+            leTerm2Bits = ToSbyte(reply.LeTerm2Bits).ToArray();
+            actualArraySize = reply.ActualArraySize;
+            return reply.Status;
+        }
         internal static int TwentydBBandwidthFetchSpectrum(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString, double timeout, out double x0, out double dx, ref float[] spectrum, out int actualArraySize)
         {
             NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
@@ -1540,7 +1847,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         /// <summary>
         /// Converts the int32 values in the reply into sbyte. Nothing is evaluated until the caller
         /// enumerates the sequence, which happens at the ToArray call in
-        /// ModAccFetchDemodulatedBitTrace.
+        /// the bit fetches.
         /// </summary>
         private static IEnumerable<sbyte> ToSbyte(IEnumerable<int> input)
         {

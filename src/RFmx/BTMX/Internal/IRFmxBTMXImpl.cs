@@ -1,0 +1,124 @@
+using System;
+
+namespace NationalInstruments.RFmx.BTMX.Internal
+{
+    /// <summary>
+    /// The driver calls of a signal configuration. RFmxBTMXNativeImpl makes them through the local instrument
+    /// driver and RFmxBTMXGrpcImpl through a device server; RFmxBTMX chooses one by its instrument session.
+    /// </summary>
+    internal interface IRFmxBTMXImpl : IDisposable
+    {
+        bool CheckIfCurrentSignalExists();
+        int AbortMeasurements(string selectorString);
+        int AcpConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);
+        int AcpConfigureBurstSynchronizationType(string selectorString, int burstSynchronizationType);
+        int AcpConfigureNumberOfOffsets(string selectorString, int numberOfOffsets);
+        int AcpConfigureOffsetChannelMode(string selectorString, int offsetChannelMode);
+        int AcpFetchAbsolutePowerTrace(string selectorString, double timeout, ref Spectrum<float> absolutePower);
+        int AcpFetchMaskTrace(string selectorString, double timeout, ref Spectrum<float> limitWithExceptionMask, ref Spectrum<float> limitWithoutExceptionMask);
+        int AcpFetchMeasurementStatus(string selectorString, double timeout, out RFmxBTMXAcpResultsMeasurementStatus measurementStatus);
+        int AcpFetchOffsetMeasurement(string selectorString, double timeout, out double lowerAbsolutePower, out double upperAbsolutePower, out double lowerRelativePower, out double upperRelativePower, out double lowerMargin, out double upperMargin);
+        int AcpFetchOffsetMeasurementArray(string selectorString, double timeout, ref double[] lowerAbsolutePower, ref double[] upperAbsolutePower, ref double[] lowerRelativePower, ref double[] upperRelativePower, ref double[] lowerMargin, ref double[] upperMargin);
+        int AcpFetchReferenceChannelPower(string selectorString, double timeout, out double referenceChannelPower);
+        int AcpFetchSpectrum(string selectorString, double timeout, ref Spectrum<float> spectrum);
+        int AnalyzeIQ(string selectorString, string resultName, ComplexWaveform<ComplexSingle> iq, bool reset, out bool averagingDone);
+        int AnalyzeIQ1Waveform(string selectorString, string resultName, ComplexWaveform<ComplexSingle> iq, bool reset, long reserved);
+        int AutoDetectSignal(string selectorString, double timeout);
+        int AutoLevel(string selectorString, double measurementInterval, out double referenceLevel);
+        int CheckMeasurementStatus(string selectorString, out bool isDone);
+        int ClearAllNamedResults(string selectorString);
+        int ClearNamedResult(string selectorString);
+        int CloneSignalConfiguration(string newSignalName, out RFmxBTMX signalConfiguration);
+        int Commit(string selectorString);
+        int ConfigureChannelNumber(string selectorString, int channelNumber);
+        int ConfigureDataRate(string selectorString, int dataRate);
+        int ConfigureDigitalEdgeTrigger(string selectorString, string digitalEdgeTriggerSource, int digitalEdgeTriggerEdge, double triggerDelay, bool enableTrigger);
+        int ConfigureDirectionFinding(string selectorString, int directionFindingMode, double cteLength);
+        int ConfigureExternalAttenuation(string selectorString, double externalAttenuation);
+        int ConfigureFrequency(string selectorString, double centerFrequency);
+        int ConfigureFrequencyChannelNumber(string selectorString, int standard, int channelNumber);
+        int ConfigureIQPowerEdgeTrigger(string selectorString, string iqPowerEdgeTriggerSource, int iqPowerEdgeTriggerSlope, double iqPowerEdgeTriggerLevel, double triggerDelay, int triggerMinimumQuietTimeMode, double triggerMinimumQuietTimeDuration, int iqPowerEdgeTriggerLevelType, bool enableTrigger);
+        int ConfigureLEDirectionFinding(string selectorString, int directionFindingMode, double cteLength, double cteSlotDuration);
+        int ConfigurePacketType(string selectorString, int packetType);
+        int ConfigurePayloadBitPattern(string selectorString, int payloadBitPattern);
+        int ConfigurePayloadLength(string selectorString, int payloadLengthMode, int payloadLength);
+        int ConfigureRF(string selectorString, double centerFrequency, double referenceLevel, double externalAttenuation);
+        int ConfigureReferenceLevel(string selectorString, double referenceLevel);
+        int ConfigureReferenceLevelUnits(string selectorString, int referenceLevelUnits);
+        int ConfigureSoftwareEdgeTrigger(string selectorString, double triggerDelay, bool enableTrigger);
+        int CreateSignalConfiguration(string selectorString);
+        int DeleteSignalConfiguration(bool ignoreDriverError);
+        int DisableTrigger(string selectorString);
+        int FrequencyRangeConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);
+        int FrequencyRangeConfigureSpan(string selectorString, double span);
+        int FrequencyRangeFetchMeasurement(string selectorString, double timeout, out double highFrequency, out double lowFrequency);
+        int FrequencyRangeFetchSpectrum(string selectorString, double timeout, ref Spectrum<float> spectrum);
+        int GetAllNamedResultNames(string selectorString, out string[] resultNames, out bool defaultResultExists);
+        int GetAttributeF64(string selectorString, int attributeID, out double attrVal);
+        int GetAttributeI32(string selectorString, int attributeID, out bool attrVal);
+        int GetAttributeI32(string selectorString, int attributeID, out int attrVal);
+        int GetAttributeString(string selectorString, int attributeID, out string attrVal);
+        int GetError(out int errorCode, out string errorDescription);
+        int GetErrorString(int errorCode, out string errorDescription);
+        int Initiate(string selectorString, string resultName);
+        int ModAccConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);
+        int ModAccConfigureBurstSynchronizationType(string selectorString, int burstSynchronizationType);
+        int ModAccFetchBRAccessCodeBits(string selectorString, double timeout, ref sbyte[] brAccessCodeBits);
+        int ModAccFetchBRHeaderBits(string selectorString, double timeout, ref sbyte[] brHeaderBits);
+        int ModAccFetchBRPayloadBits(string selectorString, double timeout, ref sbyte[] brPayloadBits);
+        int ModAccFetchCSDetrendedPhaseTrace(string selectorString, double timeout, ref AnalogWaveform<float> csDetrendedPhase);
+        int ModAccFetchCSToneTrace(string selectorString, double timeout, ref AnalogWaveform<float> csToneAmplitude, ref AnalogWaveform<float> csTonePhase);
+        int ModAccFetchConstellationTrace(string selectorString, double timeout, ref ComplexSingle[] constellation);
+        int ModAccFetchDemodulatedBitTrace(string selectorString, double timeout, ref sbyte[] demodulatedBits);
+        int ModAccFetchDevm(string selectorString, double timeout, out double peakRmsDevmMaximum, out double peakDevmMaximum, out double ninetyninePercentDevm);
+        int ModAccFetchDevmMagnitudeError(string selectorString, double timeout, out double averageRmsMagnitudeErrorMean, out double peakRmsMagnitudeErrorMaximum);
+        int ModAccFetchDevmPerSymbolTrace(string selectorString, double timeout, ref float[] devmPerSymbol);
+        int ModAccFetchDevmPhaseError(string selectorString, double timeout, out double averageRmsPhaseErrorMean, out double peakRmsPhaseErrorMaximum);
+        int ModAccFetchDf1(string selectorString, double timeout, out double df1avgMaximum, out double df1avgMinimum);
+        int ModAccFetchDf1maxTrace(string selectorString, double timeout, ref float[] time, ref float[] df1max);
+        int ModAccFetchDf2(string selectorString, double timeout, out double df2avgMinimum, out double percentageOfSymbolsAboveDf2maxThreshold);
+        int ModAccFetchDf2maxTrace(string selectorString, double timeout, ref float[] time, ref float[] df2max);
+        int ModAccFetchEdrAccessCodeBits(string selectorString, double timeout, ref sbyte[] edrAccessCodeBits);
+        int ModAccFetchEdrHeaderBits(string selectorString, double timeout, ref sbyte[] edrHeaderBits);
+        int ModAccFetchEdrPayloadBits(string selectorString, double timeout, ref sbyte[] edrPayloadBits);
+        int ModAccFetchEdrSynchronizationSequenceBits(string selectorString, double timeout, ref sbyte[] edrSynchronizationSequenceBits);
+        int ModAccFetchEdrTrailerBits(string selectorString, double timeout, ref sbyte[] edrTrailerBits);
+        int ModAccFetchFrequencyErrorBR(string selectorString, double timeout, out double initialFrequencyErrorMaximum, out double peakFrequencyDriftMaximum, out double peakFrequencyDriftRateMaximum);
+        int ModAccFetchFrequencyErrorEdr(string selectorString, double timeout, out double headerFrequencyErrorWiMaximum, out double peakFrequencyErrorWiPlusW0Maximum, out double peakFrequencyErrorW0Maximum);
+        int ModAccFetchFrequencyErrorLE(string selectorString, double timeout, out double peakFrequencyErrorMaximum, out double initialFrequencyDriftMaximum, out double peakFrequencyDriftMaximum, out double peakFrequencyDriftRateMaximum);
+        int ModAccFetchFrequencyErrorTraceBR(string selectorString, double timeout, ref float[] time, ref float[] frequencyError);
+        int ModAccFetchFrequencyErrorTraceLE(string selectorString, double timeout, ref float[] time, ref float[] frequencyError);
+        int ModAccFetchFrequencyErrorWiPlusW0TraceEdr(string selectorString, double timeout, ref float[] time, ref float[] frequencyErrorWiPlusW0);
+        int ModAccFetchFrequencyTrace(string selectorString, double timeout, ref AnalogWaveform<float> frequency);
+        int ModAccFetchLEAccessAddressBits(string selectorString, double timeout, ref sbyte[] leAccessAddressBits);
+        int ModAccFetchLECodingIndicatorBits(string selectorString, double timeout, ref sbyte[] leCodingIndicatorBits);
+        int ModAccFetchLECrcBits(string selectorString, double timeout, ref sbyte[] leCrcBits);
+        int ModAccFetchLEPduBits(string selectorString, double timeout, ref sbyte[] lePduBits);
+        int ModAccFetchLEPreambleBits(string selectorString, double timeout, ref sbyte[] lePreambleBits);
+        int ModAccFetchLETerm1Bits(string selectorString, double timeout, ref sbyte[] leTerm1Bits);
+        int ModAccFetchLETerm2Bits(string selectorString, double timeout, ref sbyte[] leTerm2Bits);
+        int ModAccFetchRmsDevmTrace(string selectorString, double timeout, ref float[] rmsDevm);
+        int PowerRampConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);
+        int PowerRampConfigureBurstSynchronizationType(string selectorString, int burstSynchronizationType);
+        int ResetAttribute(string selectorString, RFmxBTMXPropertyId attributeIdentifier);
+        int ResetToDefault(string selectorString);
+        int SelectMeasurements(string selectorString, int measurement, bool enableAllTraces);
+        int SendSoftwareEdgeTrigger();
+        int SetAttributeF64(string selectorString, int attributeID, double attrVal);
+        int SetAttributeI32(string selectorString, int attributeID, bool attrVal);
+        int SetAttributeI32(string selectorString, int attributeID, int attrVal);
+        int SetAttributeString(string selectorString, int attributeID, string attrVal);
+        int TwentydBBandwidthConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);
+        int TwentydBBandwidthFetchMeasurement(string selectorString, double timeout, out double peakPower, out double bandwidth, out double highFrequency, out double lowFrequency);
+        int TwentydBBandwidthFetchSpectrum(string selectorString, double timeout, ref Spectrum<float> spectrum);
+        int TxpConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);
+        int TxpConfigureBurstSynchronizationType(string selectorString, int burstSynchronizationType);
+        int TxpFetchEdrPowers(string selectorString, double timeout, out double edrGfskAveragePowerMean, out double edrDpskAveragePowerMean, out double edrDpskGfskAveragePowerRatioMean);
+        int TxpFetchLECteReferencePeriodPowers(string selectorString, double timeout, out double referencePeriodAveragePowerMean, out double referencePeriodPeakAbsolutePowerDeviationMaximum);
+        int TxpFetchLECteTransmitSlotPowers(string selectorString, double timeout, out double transmitSlotAveragePowerMean, out double transmitSlotPeakAbsolutePowerDeviationMaximum);
+        int TxpFetchLECteTransmitSlotPowersArray(string selectorString, double timeout, ref double[] transmitSlotAveragePowerMean, ref double[] transmitSlotPeakAbsolutePowerDeviationMaximum);
+        int TxpFetchPowerTrace(string selectorString, double timeout, ref AnalogWaveform<float> power);
+        int TxpFetchPowers(string selectorString, double timeout, out double averagePowerMean, out double averagePowerMaximum, out double averagePowerMinimum, out double peakToAveragePowerRatioMaximum);
+        int WaitForMeasurementComplete(string selectorString, double timeout);
+    }
+}

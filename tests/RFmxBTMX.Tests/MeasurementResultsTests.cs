@@ -1,0 +1,98 @@
+// Jobs 6 to 11: each measurement's results fetched after an analysis, and its result properties.
+using System;
+using NationalInstruments.RFmx.BTMX;
+using NationalInstruments.RFmx.InstrMX;
+using Xunit;
+
+namespace RFmxBTMXTests
+{
+    public class MeasurementResultsTests
+    {
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void ModAccResultsComeFromTheAnalyzedWaveform(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration("modacc");
+            Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(bt.ModAcc.Results, Checks.Iq);
+            Checks.PropertiesRoundTrip(bt, bt.ModAcc.Results, "ModAccResults");
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void TxpResultsComeFromTheAnalyzedWaveform(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration("txp");
+            Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(bt.Txp.Results, Checks.Iq);
+            Checks.PropertiesRoundTrip(bt, bt.Txp.Results, "TxpResults");
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void AcpResultsComeFromTheAnalyzedWaveform(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration("acp");
+            Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(bt.Acp.Results, Checks.Iq);
+            Checks.PropertiesRoundTrip(bt, bt.Acp.Results, "AcpResults");
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void TwentydBBandwidthResultsComeFromTheAnalyzedWaveform(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration("bandwidth");
+            Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(bt.TwentydBBandwidth.Results, Checks.Iq);
+            Checks.PropertiesRoundTrip(bt, bt.TwentydBBandwidth.Results, "TwentydBBandwidthResults");
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void FrequencyRangeResultsComeFromTheAnalyzedWaveform(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration("range");
+            Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(bt.FrequencyRange.Results, Checks.Iq);
+            Checks.PropertiesRoundTrip(bt, bt.FrequencyRange.Results, "FrequencyRangeResults");
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void PowerRampConfigurationAndResultPropertiesReachTheDevice(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration("ramp");
+            Checks.PropertiesRoundTrip(bt, bt.PowerRamp.Configuration, "PowerRamp");
+            Checks.PropertiesRoundTrip(bt, bt.PowerRamp.Results, "PowerRampResults");
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void FetchesBeforeAnyAnalysisGiveEmptyResults(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration();
+            foreach (object results in new object[] { bt.ModAcc.Results, bt.Txp.Results, bt.Acp.Results, bt.TwentydBBandwidth.Results, bt.FrequencyRange.Results })
+            {
+                Checks.FetchesAnswerFrom(results, Array.Empty<float>());
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
+        public void ResultsOfANamedSignalAreItsOwn(string path)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX named = session.GetBTSignalConfiguration("own");
+            Checks.Analyze(named);
+            Checks.FetchesAnswerFrom(session.GetBTSignalConfiguration().ModAcc.Results, Array.Empty<float>());
+        }
+    }
+}
