@@ -19,6 +19,7 @@ namespace RFmxBTMXTests
             Assert.Equal("", defaultSignal.SignalConfigurationName);
             Assert.Equal("port1", named.SignalConfigurationName);
             Assert.Same(defaultSignal, session.GetBTSignalConfiguration());
+            Assert.Same(defaultSignal, session.GetBTSignalConfiguration("Default@BT"));
             Assert.Same(named, session.GetBTSignalConfiguration("port1"));
             Assert.Same(named, session.GetBTSignalConfiguration("SIGNAL::port1"));
             Assert.True(session.Impl.CheckIfSignalExists("port1", out bool exists, out int personality) >= 0);
