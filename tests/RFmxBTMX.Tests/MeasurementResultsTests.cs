@@ -8,59 +8,48 @@ namespace RFmxBTMXTests
 {
     public class MeasurementResultsTests
     {
+        private static void ResultsComeFromTheAnalyzedWaveform(string path, Func<RFmxBTMX, object> results, string prefix)
+        {
+            using RFmxInstrMX session = Device.Open(path);
+            RFmxBTMX bt = session.GetBTSignalConfiguration(prefix);
+            Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(results(bt), Checks.Iq);
+            Checks.PropertiesRoundTrip(bt, results(bt), prefix);
+        }
+
         [Theory]
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
         public void ModAccResultsComeFromTheAnalyzedWaveform(string path)
         {
-            using RFmxInstrMX session = Device.Open(path);
-            RFmxBTMX bt = session.GetBTSignalConfiguration("modacc");
-            Checks.Analyze(bt);
-            Checks.FetchesAnswerFrom(bt.ModAcc.Results, Checks.Iq);
-            Checks.PropertiesRoundTrip(bt, bt.ModAcc.Results, "ModAccResults");
+            ResultsComeFromTheAnalyzedWaveform(path, bt => bt.ModAcc.Results, "ModAccResults");
         }
 
         [Theory]
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
         public void TxpResultsComeFromTheAnalyzedWaveform(string path)
         {
-            using RFmxInstrMX session = Device.Open(path);
-            RFmxBTMX bt = session.GetBTSignalConfiguration("txp");
-            Checks.Analyze(bt);
-            Checks.FetchesAnswerFrom(bt.Txp.Results, Checks.Iq);
-            Checks.PropertiesRoundTrip(bt, bt.Txp.Results, "TxpResults");
+            ResultsComeFromTheAnalyzedWaveform(path, bt => bt.Txp.Results, "TxpResults");
         }
 
         [Theory]
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
         public void AcpResultsComeFromTheAnalyzedWaveform(string path)
         {
-            using RFmxInstrMX session = Device.Open(path);
-            RFmxBTMX bt = session.GetBTSignalConfiguration("acp");
-            Checks.Analyze(bt);
-            Checks.FetchesAnswerFrom(bt.Acp.Results, Checks.Iq);
-            Checks.PropertiesRoundTrip(bt, bt.Acp.Results, "AcpResults");
+            ResultsComeFromTheAnalyzedWaveform(path, bt => bt.Acp.Results, "AcpResults");
         }
 
         [Theory]
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
         public void TwentydBBandwidthResultsComeFromTheAnalyzedWaveform(string path)
         {
-            using RFmxInstrMX session = Device.Open(path);
-            RFmxBTMX bt = session.GetBTSignalConfiguration("bandwidth");
-            Checks.Analyze(bt);
-            Checks.FetchesAnswerFrom(bt.TwentydBBandwidth.Results, Checks.Iq);
-            Checks.PropertiesRoundTrip(bt, bt.TwentydBBandwidth.Results, "TwentydBBandwidthResults");
+            ResultsComeFromTheAnalyzedWaveform(path, bt => bt.TwentydBBandwidth.Results, "TwentydBBandwidthResults");
         }
 
         [Theory]
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
         public void FrequencyRangeResultsComeFromTheAnalyzedWaveform(string path)
         {
-            using RFmxInstrMX session = Device.Open(path);
-            RFmxBTMX bt = session.GetBTSignalConfiguration("range");
-            Checks.Analyze(bt);
-            Checks.FetchesAnswerFrom(bt.FrequencyRange.Results, Checks.Iq);
-            Checks.PropertiesRoundTrip(bt, bt.FrequencyRange.Results, "FrequencyRangeResults");
+            ResultsComeFromTheAnalyzedWaveform(path, bt => bt.FrequencyRange.Results, "FrequencyRangeResults");
         }
 
         [Theory]
