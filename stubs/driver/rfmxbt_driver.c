@@ -1,5 +1,6 @@
-/* Stand-in for the instrument driver: a small C library that keeps sessions, signals, typed attributes, an
-   analyzed I/Q waveform and named results in memory, and answers every fetch from the stored waveform.
+/* Stand-in for the instrument driver: a small C library that keeps sessions, signals, typed attributes and the
+   analyzed I/Q waveform of each result in memory, stores what the configure calls configure, and answers every
+   fetch from the waveform of the result it names.
    The BTStub_ functions are called by RFmxBTMXNativeMethods (one for each of its methods, same name), the
    InstrStub_ functions by the instrument session stand-in. One mutex guards the whole state. */
 #include <pthread.h>
@@ -21,6 +22,61 @@
 #define SIGNAL_PREFIX "signal::"
 #define RESULT_PREFIX "result::"
 
+/* The RFmxBTMXPropertyId values that the configure and trigger calls set. Each measurement's configuration ids
+   lie in a block 0x00B0m000 (m even) and its result ids in the next block, numbered from 1 in their order. */
+#define CENTER_FREQUENCY 0x00B00004
+#define CHANNEL_NUMBER 0x00B00005
+#define CTE_LENGTH 0x00B0000A
+#define CTE_SLOT_DURATION 0x00B0000C
+#define DATA_RATE 0x00B0000D
+#define DIGITAL_EDGE_TRIGGER_EDGE 0x00B00011
+#define DIGITAL_EDGE_TRIGGER_SOURCE 0x00B00012
+#define DIRECTION_FINDING_MODE 0x00B00013
+#define EXTERNAL_ATTENUATION 0x00B00014
+#define IQ_POWER_EDGE_TRIGGER_LEVEL 0x00B00015
+#define IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE 0x00B00016
+#define IQ_POWER_EDGE_TRIGGER_SLOPE 0x00B00017
+#define IQ_POWER_EDGE_TRIGGER_SOURCE 0x00B00018
+#define PACKET_TYPE 0x00B0001A
+#define PAYLOAD_BIT_PATTERN 0x00B0001B
+#define PAYLOAD_LENGTH 0x00B0001C
+#define PAYLOAD_LENGTH_MODE 0x00B0001D
+#define REFERENCE_LEVEL 0x00B0001E
+#define REFERENCE_LEVEL_UNITS 0x00B00020
+#define TRIGGER_DELAY 0x00B00023
+#define TRIGGER_MINIMUM_QUIET_TIME_DURATION 0x00B00024
+#define TRIGGER_MINIMUM_QUIET_TIME_MODE 0x00B00025
+#define TRIGGER_TYPE 0x00B00026
+#define FREQUENCY_RANGE_SPAN 0x00B08006
+#define ACP_NUMBER_OF_OFFSETS 0x00B0A007
+#define ACP_OFFSET_CHANNEL_MODE 0x00B0A008
+
+/* RFmxBTMXTriggerType */
+#define TRIGGER_TYPE_NONE 0
+#define TRIGGER_TYPE_IQ_POWER_EDGE 3
+#define TRIGGER_TYPE_DIGITAL_EDGE 5
+#define TRIGGER_TYPE_SOFTWARE_EDGE 9
+
+/* Per measurement: its RFmxBTMXMeasurementTypes flag and the ids of its MeasurementEnabled, AllTracesEnabled,
+   AveragingEnabled, AveragingCount and BurstSynchronizationType (0 where it has none). */
+enum { TXP, MODACC, TWENTYDB_BANDWIDTH, FREQUENCY_RANGE, ACP, POWER_RAMP, MEASUREMENT_COUNT };
+
+static const struct {
+  int32_t flag;
+  int32_t enabled;
+  int32_t all_traces_enabled;
+  int32_t averaging_enabled;
+  int32_t averaging_count;
+  int32_t burst_synchronization_type;
+} measurements[MEASUREMENT_COUNT] = {
+  [TXP] = { 1, 0x00B04005, 0x00B04001, 0x00B04003, 0x00B04002, 0x00B04004 },
+  [MODACC] = { 2, 0x00B02006, 0x00B02001, 0x00B02003, 0x00B02002, 0x00B02004 },
+  [TWENTYDB_BANDWIDTH] = { 4, 0x00B06004, 0x00B06001, 0x00B06003, 0x00B06002, 0 },
+  [FREQUENCY_RANGE] = { 8, 0x00B08004, 0x00B08001, 0x00B08003, 0x00B08002, 0 },
+  [ACP] = { 16, 0x00B0A005, 0x00B0A001, 0x00B0A003, 0x00B0A002, 0x00B0A004 },
+  [POWER_RAMP] = { 32, 0x00B0C005, 0, 0x00B0C002, 0x00B0C001, 0x00B0C003 },
+};
+
 enum attribute_type { TYPE_I32, TYPE_F64, TYPE_STRING };
 
 static const char *const type_names[] = { "i32", "f64", "string" };
@@ -34,18 +90,34 @@ typedef struct {
   char *string;
 } attribute_t;
 
+/* A value to store: what a setter or a configure call writes. */
+typedef struct {
+  int32_t id;
+  enum attribute_type type;
+  int32_t i32;
+  double f64;
+  const char *string;
+} value_t;
+
+#define I32(id, value) { (id), TYPE_I32, (value), 0, NULL }
+#define F64(id, value) { (id), TYPE_F64, 0, (value), NULL }
+#define STRING(id, value) { (id), TYPE_STRING, 0, 0, (value) }
+
+typedef struct {
+  char *name;              /* "" for the default result */
+  double x0;
+  double dx;
+  float *samples;          /* interleaved real, imaginary */
+  int32_t sample_count;
+} result_t;
+
 typedef struct {
   char *name;
   int32_t personality;
   attribute_t *attributes;
   int attribute_count;
-  double x0;
-  double dx;
-  float *samples;          /* interleaved real, imaginary */
-  int32_t sample_count;
-  char **results;
+  result_t *results;
   int result_count;
-  int default_result;
 } signal_t;
 
 typedef struct {
@@ -163,15 +235,20 @@ static void free_attribute(attribute_t *attribute)
   free(attribute->string);
 }
 
+static void free_result(result_t *result)
+{
+  free(result->name);
+  free(result->samples);
+}
+
 static void free_signal(signal_t *signal)
 {
   for (int i = 0; i < signal->attribute_count; i++)
     free_attribute(&signal->attributes[i]);
   free(signal->attributes);
   for (int i = 0; i < signal->result_count; i++)
-    free(signal->results[i]);
+    free_result(&signal->results[i]);
   free(signal->results);
-  free(signal->samples);
   free(signal->name);
   free(signal);
 }
@@ -241,18 +318,12 @@ static signal_t *copy_signal(const signal_t *source, const char *name)
     return NULL;
   copy->name = copy_string(name);
   copy->personality = source->personality;
-  copy->x0 = source->x0;
-  copy->dx = source->dx;
-  copy->default_result = source->default_result;
   copy->attributes = calloc(source->attribute_count + 1, sizeof *copy->attributes);
   copy->results = calloc(source->result_count + 1, sizeof *copy->results);
-  copy->samples = malloc((2 * (size_t)source->sample_count + 1) * sizeof *copy->samples);
-  if (!copy->name || !copy->attributes || !copy->results || !copy->samples) {
+  if (!copy->name || !copy->attributes || !copy->results) {
     free_signal(copy);
     return NULL;
   }
-  memcpy(copy->samples, source->samples, 2 * (size_t)source->sample_count * sizeof *copy->samples);
-  copy->sample_count = source->sample_count;
   for (int i = 0; i < source->attribute_count; i++) {
     attribute_t *attribute = &copy->attributes[copy->attribute_count++];
     *attribute = source->attributes[i];
@@ -264,11 +335,16 @@ static signal_t *copy_signal(const signal_t *source, const char *name)
     }
   }
   for (int i = 0; i < source->result_count; i++) {
-    if (!(copy->results[copy->result_count] = copy_string(source->results[i]))) {
+    const result_t *from = &source->results[i];
+    result_t *result = &copy->results[copy->result_count++];
+    *result = *from;
+    result->name = copy_string(from->name);
+    result->samples = malloc((2 * (size_t)from->sample_count + 1) * sizeof *result->samples);
+    if (!result->name || !result->samples) {
       free_signal(copy);
       return NULL;
     }
-    copy->result_count++;
+    memcpy(result->samples, from->samples, 2 * (size_t)from->sample_count * sizeof *result->samples);
   }
   return copy;
 }
@@ -321,6 +397,75 @@ static int find_result_part(const char *rest, const char **name, size_t *length)
   return 0;
 }
 
+/* ---- results ---- */
+
+static int find_result_index(const signal_t *signal, const char *name, size_t length)
+{
+  for (int i = 0; i < signal->result_count; i++)
+    if (strlen(signal->results[i].name) == length && memcmp(signal->results[i].name, name, length) == 0)
+      return i;
+  return -1;
+}
+
+/* The index of the result a selector's rest names (result::NAME, else the default result), -1 if there is none. */
+static int named_result_index(const signal_t *signal, const char *rest)
+{
+  const char *name = "";
+  size_t length = 0;
+  find_result_part(rest, &name, &length);
+  return find_result_index(signal, name, length);
+}
+
+static const result_t *find_result(const signal_t *signal, const char *rest)
+{
+  int index = named_result_index(signal, rest);
+  return index < 0 ? NULL : &signal->results[index];
+}
+
+/* Gives the result with the given name, adding an empty one if there is none. */
+static result_t *result_to_set(signal_t *signal, const char *name)
+{
+  int index = find_result_index(signal, name, strlen(name));
+  result_t *grown;
+  char *copy;
+
+  if (index >= 0)
+    return &signal->results[index];
+  copy = copy_string(name);
+  grown = copy ? realloc(signal->results, (signal->result_count + 1) * sizeof *grown) : NULL;
+  if (!grown) {
+    free(copy);
+    return NULL;
+  }
+  signal->results = grown;
+  memset(&grown[signal->result_count], 0, sizeof *grown);
+  grown[signal->result_count].name = copy;
+  return &grown[signal->result_count++];
+}
+
+static void remove_result(signal_t *signal, int index)
+{
+  free_result(&signal->results[index]);
+  memmove(&signal->results[index], &signal->results[index + 1],
+          (signal->result_count - index - 1) * sizeof *signal->results);
+  signal->result_count--;
+}
+
+/* A result with nothing analyzed into it, or none at all, has no samples. */
+static int32_t samples_of(const result_t *result) { return result ? result->sample_count : 0; }
+static float real_part(const result_t *result, int32_t index) { return result->samples[2 * index]; }
+static float imaginary_part(const result_t *result, int32_t index) { return result->samples[2 * index + 1]; }
+
+/* What an attribute that was never set reads: for a result property, the real part of the sample at its place
+   among its measurement's result ids in the result the rest names (0 where there are too few); else 0. */
+static double unset_value(const signal_t *signal, const char *rest, int32_t id)
+{
+  const result_t *result = find_result(signal, rest);
+  int32_t place = (id & 0xFFF) - 1;
+  int is_result = (id & 0xFFFF0000) == 0x00B00000 && ((id >> 12) & 1);
+  return is_result && place >= 0 && place < samples_of(result) ? real_part(result, place) : 0;
+}
+
 /* ---- attributes ---- */
 
 static attribute_t *find_attribute(signal_t *signal, const char *rest, int32_t id)
@@ -357,9 +502,10 @@ static attribute_t *attribute_to_set(signal_t *signal, const char *rest, int32_t
   return attribute;
 }
 
-/* Looks an attribute up for reading: NULL (status 0) when unset, an error when it has another type. */
+/* Looks an attribute up for reading: NULL (status 0) when unset, with the value it reads then in unset; an error
+   when it has another type. */
 static int32_t attribute_to_get(intptr_t handle, const char *selector, int32_t id, enum attribute_type type,
-                                attribute_t **attribute)
+                                attribute_t **attribute, double *unset)
 {
   session_t *session;
   signal_t *signal;
@@ -367,9 +513,12 @@ static int32_t attribute_to_get(intptr_t handle, const char *selector, int32_t i
   int32_t status = resolve(handle, selector, &session, &signal, &rest);
 
   *attribute = NULL;
+  *unset = 0;
   if (status < 0)
     return status;
   *attribute = find_attribute(signal, rest, id);
+  if (!*attribute)
+    *unset = unset_value(signal, rest, id);
   if (*attribute && (*attribute)->type != type) {
     status = fail(session, ERROR_TYPE_MISMATCH, "The attribute 0x%X was set as %s and is read as %s.", id,
                   type_names[(*attribute)->type], type_names[type]);
@@ -382,10 +531,11 @@ int32_t BTStub_GetAttributeI32(intptr_t instrumentHandle, const char *selectorSt
                                int32_t *attrVal)
 {
   attribute_t *attribute;
+  double unset;
   int32_t status;
   lock();
-  status = attribute_to_get(instrumentHandle, selectorString, attributeID, TYPE_I32, &attribute);
-  *attrVal = attribute ? attribute->i32 : 0;
+  status = attribute_to_get(instrumentHandle, selectorString, attributeID, TYPE_I32, &attribute, &unset);
+  *attrVal = attribute ? attribute->i32 : (int32_t)unset;
   unlock();
   return status;
 }
@@ -394,10 +544,11 @@ int32_t BTStub_GetAttributeF64(intptr_t instrumentHandle, const char *selectorSt
                                double *attrVal)
 {
   attribute_t *attribute;
+  double unset;
   int32_t status;
   lock();
-  status = attribute_to_get(instrumentHandle, selectorString, attributeID, TYPE_F64, &attribute);
-  *attrVal = attribute ? attribute->f64 : 0;
+  status = attribute_to_get(instrumentHandle, selectorString, attributeID, TYPE_F64, &attribute, &unset);
+  *attrVal = attribute ? attribute->f64 : unset;
   unlock();
   return status;
 }
@@ -406,40 +557,47 @@ int32_t BTStub_GetAttributeString(intptr_t instrumentHandle, const char *selecto
                                   char *attrVal, int32_t arraySize, int32_t *actualArraySize)
 {
   attribute_t *attribute;
+  double unset;
   int32_t status;
   lock();
-  status = attribute_to_get(instrumentHandle, selectorString, attributeID, TYPE_STRING, &attribute);
+  status = attribute_to_get(instrumentHandle, selectorString, attributeID, TYPE_STRING, &attribute, &unset);
   put_string(attribute ? attribute->string : "", attrVal, arraySize, actualArraySize);
   unlock();
   return status;
 }
 
-static int32_t set_attribute(intptr_t handle, const char *selector, int32_t id, enum attribute_type type,
-                             int32_t i32, double f64, const char *string)
+/* Stores one value under a signal's rest; the caller holds the lock. */
+static int32_t put_attribute(session_t *session, signal_t *signal, const char *rest, const value_t *value)
+{
+  char *string_copy = NULL;
+  attribute_t *attribute;
+
+  if (value->type == TYPE_STRING && !(string_copy = copy_string(value->string)))
+    return out_of_memory(session);
+  attribute = attribute_to_set(signal, rest, value->id);
+  if (!attribute) {
+    free(string_copy);
+    return out_of_memory(session);
+  }
+  attribute->type = value->type;
+  attribute->i32 = value->i32;
+  attribute->f64 = value->f64;
+  attribute->string = string_copy;
+  return 0;
+}
+
+/* Stores values under the selector's rest: what the attribute setters and the configure calls do. */
+static int32_t store(intptr_t handle, const char *selector, const value_t *values, int count)
 {
   session_t *session;
   signal_t *signal;
   const char *rest;
-  attribute_t *attribute;
-  char *string_copy = NULL;
   int32_t status;
 
   lock();
   status = resolve(handle, selector, &session, &signal, &rest);
-  if (status == 0 && type == TYPE_STRING && !(string_copy = copy_string(string)))
-    status = out_of_memory(session);
-  if (status == 0) {
-    attribute = attribute_to_set(signal, rest, id);
-    if (attribute) {
-      attribute->type = type;
-      attribute->i32 = i32;
-      attribute->f64 = f64;
-      attribute->string = string_copy;
-    } else {
-      free(string_copy);
-      status = out_of_memory(session);
-    }
-  }
+  for (int i = 0; status == 0 && i < count; i++)
+    status = put_attribute(session, signal, rest, &values[i]);
   unlock();
   return status;
 }
@@ -447,19 +605,22 @@ static int32_t set_attribute(intptr_t handle, const char *selector, int32_t id, 
 int32_t BTStub_SetAttributeI32(intptr_t instrumentHandle, const char *selectorString, int32_t attributeID,
                                int32_t attrVal)
 {
-  return set_attribute(instrumentHandle, selectorString, attributeID, TYPE_I32, attrVal, 0, NULL);
+  value_t value = I32(attributeID, attrVal);
+  return store(instrumentHandle, selectorString, &value, 1);
 }
 
 int32_t BTStub_SetAttributeF64(intptr_t instrumentHandle, const char *selectorString, int32_t attributeID,
                                double attrVal)
 {
-  return set_attribute(instrumentHandle, selectorString, attributeID, TYPE_F64, 0, attrVal, NULL);
+  value_t value = F64(attributeID, attrVal);
+  return store(instrumentHandle, selectorString, &value, 1);
 }
 
 int32_t BTStub_SetAttributeString(intptr_t instrumentHandle, const char *selectorString, int32_t attributeID,
                                   const char *attrVal)
 {
-  return set_attribute(instrumentHandle, selectorString, attributeID, TYPE_STRING, 0, 0, attrVal);
+  value_t value = STRING(attributeID, attrVal);
+  return store(instrumentHandle, selectorString, &value, 1);
 }
 
 int32_t BTStub_ResetAttribute(intptr_t instrumentHandle, const char *selectorString, int32_t attributeIdentifier)
@@ -705,15 +866,7 @@ int32_t BTStub_GetErrorString(intptr_t instrumentHandle, int32_t errorCode, char
 /* A call that only needs its signal to exist. */
 static int32_t signal_call(intptr_t handle, const char *selector)
 {
-  session_t *session;
-  signal_t *signal;
-  const char *rest;
-  int32_t status;
-
-  lock();
-  status = resolve(handle, selector, &session, &signal, &rest);
-  unlock();
-  return status;
+  return store(handle, selector, NULL, 0);
 }
 
 int32_t BTStub_AbortMeasurements(intptr_t instrumentHandle, const char *selectorString)
@@ -736,16 +889,47 @@ int32_t BTStub_WaitForMeasurementComplete(intptr_t instrumentHandle, const char 
   return signal_call(instrumentHandle, selectorString);
 }
 
+/* Sets each measurement's MeasurementEnabled from its flag and, where it has one, AllTracesEnabled. */
 int32_t BTStub_SelectMeasurements(intptr_t instrumentHandle, const char *selectorString, int32_t measurement,
                                   int32_t enableAllTraces)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[2 * MEASUREMENT_COUNT];
+  int count = 0;
+
+  for (int i = 0; i < MEASUREMENT_COUNT; i++) {
+    values[count++] = (value_t)I32(measurements[i].enabled, (measurement & measurements[i].flag) != 0);
+    if (measurements[i].all_traces_enabled)
+      values[count++] = (value_t)I32(measurements[i].all_traces_enabled, enableAllTraces != 0);
+  }
+  return store(instrumentHandle, selectorString, values, count);
 }
 
 int32_t BTStub_CheckMeasurementStatus(intptr_t instrumentHandle, const char *selectorString, int32_t *isDone)
 {
   int32_t status = signal_call(instrumentHandle, selectorString);
   *isDone = status < 0 ? 0 : 1;
+  return status;
+}
+
+/* The level is the real part of the first sample of the result the selector names; it becomes ReferenceLevel. */
+int32_t BTStub_AutoLevel(intptr_t instrumentHandle, const char *selectorString, double measurementInterval,
+                         double *referenceLevel)
+{
+  session_t *session;
+  signal_t *signal;
+  const char *rest;
+  int32_t status;
+
+  lock();
+  *referenceLevel = 0;
+  status = resolve(instrumentHandle, selectorString, &session, &signal, &rest);
+  if (status == 0) {
+    const result_t *result = find_result(signal, rest);
+    value_t value = F64(REFERENCE_LEVEL, samples_of(result) > 0 ? real_part(result, 0) : 0);
+    *referenceLevel = value.f64;
+    status = put_attribute(session, signal, rest, &value);
+  }
+  unlock();
   return status;
 }
 
@@ -761,14 +945,18 @@ int32_t BTStub_SendSoftwareEdgeTrigger(intptr_t instrumentHandle)
 
 int32_t BTStub_DisableTrigger(intptr_t instrumentHandle, const char *selectorString)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(TRIGGER_TYPE, TRIGGER_TYPE_NONE) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigureDigitalEdgeTrigger(intptr_t instrumentHandle, const char *selectorString,
                                            const char *digitalEdgeTriggerSource, int32_t digitalEdgeTriggerEdge,
                                            double triggerDelay, int32_t enableTrigger)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(TRIGGER_TYPE, enableTrigger ? TRIGGER_TYPE_DIGITAL_EDGE : TRIGGER_TYPE_NONE),
+                       STRING(DIGITAL_EDGE_TRIGGER_SOURCE, digitalEdgeTriggerSource),
+                       I32(DIGITAL_EDGE_TRIGGER_EDGE, digitalEdgeTriggerEdge), F64(TRIGGER_DELAY, triggerDelay) };
+  return store(instrumentHandle, selectorString, values, 4);
 }
 
 int32_t BTStub_ConfigureIQPowerEdgeTrigger(intptr_t instrumentHandle, const char *selectorString,
@@ -778,192 +966,215 @@ int32_t BTStub_ConfigureIQPowerEdgeTrigger(intptr_t instrumentHandle, const char
                                            double triggerMinimumQuietTimeDuration,
                                            int32_t iqPowerEdgeTriggerLevelType, int32_t enableTrigger)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(TRIGGER_TYPE, enableTrigger ? TRIGGER_TYPE_IQ_POWER_EDGE : TRIGGER_TYPE_NONE),
+                       STRING(IQ_POWER_EDGE_TRIGGER_SOURCE, iqPowerEdgeTriggerSource),
+                       I32(IQ_POWER_EDGE_TRIGGER_SLOPE, iqPowerEdgeTriggerSlope),
+                       F64(IQ_POWER_EDGE_TRIGGER_LEVEL, iqPowerEdgeTriggerLevel), F64(TRIGGER_DELAY, triggerDelay),
+                       I32(TRIGGER_MINIMUM_QUIET_TIME_MODE, triggerMinimumQuietTimeMode),
+                       F64(TRIGGER_MINIMUM_QUIET_TIME_DURATION, triggerMinimumQuietTimeDuration),
+                       I32(IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE, iqPowerEdgeTriggerLevelType) };
+  return store(instrumentHandle, selectorString, values, 8);
 }
 
 int32_t BTStub_ConfigureSoftwareEdgeTrigger(intptr_t instrumentHandle, const char *selectorString,
                                             double triggerDelay, int32_t enableTrigger)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(TRIGGER_TYPE, enableTrigger ? TRIGGER_TYPE_SOFTWARE_EDGE : TRIGGER_TYPE_NONE),
+                       F64(TRIGGER_DELAY, triggerDelay) };
+  return store(instrumentHandle, selectorString, values, 2);
 }
 
 int32_t BTStub_ConfigureChannelNumber(intptr_t instrumentHandle, const char *selectorString, int32_t channelNumber)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(CHANNEL_NUMBER, channelNumber) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigureDataRate(intptr_t instrumentHandle, const char *selectorString, int32_t dataRate)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(DATA_RATE, dataRate) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigureDirectionFinding(intptr_t instrumentHandle, const char *selectorString,
                                          int32_t directionFindingMode, double cteLength)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(DIRECTION_FINDING_MODE, directionFindingMode), F64(CTE_LENGTH, cteLength) };
+  return store(instrumentHandle, selectorString, values, 2);
 }
 
 int32_t BTStub_ConfigureExternalAttenuation(intptr_t instrumentHandle, const char *selectorString,
                                             double externalAttenuation)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { F64(EXTERNAL_ATTENUATION, externalAttenuation) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigureFrequency(intptr_t instrumentHandle, const char *selectorString, double centerFrequency)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { F64(CENTER_FREQUENCY, centerFrequency) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
+/* No property reads the standard, so only the channel number is stored. */
 int32_t BTStub_ConfigureFrequencyChannelNumber(intptr_t instrumentHandle, const char *selectorString,
                                                int32_t standard, int32_t channelNumber)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(CHANNEL_NUMBER, channelNumber) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigureLEDirectionFinding(intptr_t instrumentHandle, const char *selectorString,
                                            int32_t directionFindingMode, double cteLength, double cteSlotDuration)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(DIRECTION_FINDING_MODE, directionFindingMode), F64(CTE_LENGTH, cteLength),
+                       F64(CTE_SLOT_DURATION, cteSlotDuration) };
+  return store(instrumentHandle, selectorString, values, 3);
 }
 
 int32_t BTStub_ConfigurePacketType(intptr_t instrumentHandle, const char *selectorString, int32_t packetType)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(PACKET_TYPE, packetType) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigurePayloadBitPattern(intptr_t instrumentHandle, const char *selectorString,
                                           int32_t payloadBitPattern)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(PAYLOAD_BIT_PATTERN, payloadBitPattern) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigurePayloadLength(intptr_t instrumentHandle, const char *selectorString,
                                       int32_t payloadLengthMode, int32_t payloadLength)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(PAYLOAD_LENGTH_MODE, payloadLengthMode), I32(PAYLOAD_LENGTH, payloadLength) };
+  return store(instrumentHandle, selectorString, values, 2);
 }
 
 int32_t BTStub_ConfigureRF(intptr_t instrumentHandle, const char *selectorString, double centerFrequency,
                            double referenceLevel, double externalAttenuation)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { F64(CENTER_FREQUENCY, centerFrequency), F64(REFERENCE_LEVEL, referenceLevel),
+                       F64(EXTERNAL_ATTENUATION, externalAttenuation) };
+  return store(instrumentHandle, selectorString, values, 3);
 }
 
 int32_t BTStub_ConfigureReferenceLevel(intptr_t instrumentHandle, const char *selectorString,
                                        double referenceLevel)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { F64(REFERENCE_LEVEL, referenceLevel) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_ConfigureReferenceLevelUnits(intptr_t instrumentHandle, const char *selectorString,
                                             int32_t referenceLevelUnits)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(REFERENCE_LEVEL_UNITS, referenceLevelUnits) };
+  return store(instrumentHandle, selectorString, values, 1);
+}
+
+/* A measurement's ConfigureAveraging and ConfigureBurstSynchronizationType. */
+static int32_t configure_averaging(intptr_t handle, const char *selector, int measurement, int32_t averagingEnabled,
+                                   int32_t averagingCount)
+{
+  value_t values[] = { I32(measurements[measurement].averaging_enabled, averagingEnabled),
+                       I32(measurements[measurement].averaging_count, averagingCount) };
+  return store(handle, selector, values, 2);
+}
+
+static int32_t configure_burst_synchronization_type(intptr_t handle, const char *selector, int measurement,
+                                                    int32_t burstSynchronizationType)
+{
+  value_t values[] = { I32(measurements[measurement].burst_synchronization_type, burstSynchronizationType) };
+  return store(handle, selector, values, 1);
 }
 
 int32_t BTStub_TxpConfigureAveraging(intptr_t instrumentHandle, const char *selectorString,
                                      int32_t averagingEnabled, int32_t averagingCount)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_averaging(instrumentHandle, selectorString, TXP, averagingEnabled, averagingCount);
 }
 
 int32_t BTStub_TxpConfigureBurstSynchronizationType(intptr_t instrumentHandle, const char *selectorString,
                                                     int32_t burstSynchronizationType)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_burst_synchronization_type(instrumentHandle, selectorString, TXP, burstSynchronizationType);
 }
 
 int32_t BTStub_ModAccConfigureAveraging(intptr_t instrumentHandle, const char *selectorString,
                                         int32_t averagingEnabled, int32_t averagingCount)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_averaging(instrumentHandle, selectorString, MODACC, averagingEnabled, averagingCount);
 }
 
 int32_t BTStub_ModAccConfigureBurstSynchronizationType(intptr_t instrumentHandle, const char *selectorString,
                                                        int32_t burstSynchronizationType)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_burst_synchronization_type(instrumentHandle, selectorString, MODACC, burstSynchronizationType);
 }
 
 int32_t BTStub_TwentydBBandwidthConfigureAveraging(intptr_t instrumentHandle, const char *selectorString,
                                                    int32_t averagingEnabled, int32_t averagingCount)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_averaging(instrumentHandle, selectorString, TWENTYDB_BANDWIDTH, averagingEnabled,
+                             averagingCount);
 }
 
 int32_t BTStub_FrequencyRangeConfigureAveraging(intptr_t instrumentHandle, const char *selectorString,
                                                 int32_t averagingEnabled, int32_t averagingCount)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_averaging(instrumentHandle, selectorString, FREQUENCY_RANGE, averagingEnabled, averagingCount);
 }
 
 int32_t BTStub_FrequencyRangeConfigureSpan(intptr_t instrumentHandle, const char *selectorString, double span)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { F64(FREQUENCY_RANGE_SPAN, span) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_AcpConfigureAveraging(intptr_t instrumentHandle, const char *selectorString,
                                      int32_t averagingEnabled, int32_t averagingCount)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_averaging(instrumentHandle, selectorString, ACP, averagingEnabled, averagingCount);
 }
 
 int32_t BTStub_AcpConfigureBurstSynchronizationType(intptr_t instrumentHandle, const char *selectorString,
                                                     int32_t burstSynchronizationType)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_burst_synchronization_type(instrumentHandle, selectorString, ACP, burstSynchronizationType);
 }
 
 int32_t BTStub_AcpConfigureNumberOfOffsets(intptr_t instrumentHandle, const char *selectorString,
                                            int32_t numberOfOffsets)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(ACP_NUMBER_OF_OFFSETS, numberOfOffsets) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_AcpConfigureOffsetChannelMode(intptr_t instrumentHandle, const char *selectorString,
                                              int32_t offsetChannelMode)
 {
-  return signal_call(instrumentHandle, selectorString);
+  value_t values[] = { I32(ACP_OFFSET_CHANNEL_MODE, offsetChannelMode) };
+  return store(instrumentHandle, selectorString, values, 1);
 }
 
 int32_t BTStub_PowerRampConfigureAveraging(intptr_t instrumentHandle, const char *selectorString,
                                            int32_t averagingEnabled, int32_t averagingCount)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_averaging(instrumentHandle, selectorString, POWER_RAMP, averagingEnabled, averagingCount);
 }
 
 int32_t BTStub_PowerRampConfigureBurstSynchronizationType(intptr_t instrumentHandle, const char *selectorString,
                                                           int32_t burstSynchronizationType)
 {
-  return signal_call(instrumentHandle, selectorString);
+  return configure_burst_synchronization_type(instrumentHandle, selectorString, POWER_RAMP,
+                                              burstSynchronizationType);
 }
 
 /* ---- analysis and named results ---- */
 
-/* Adds a result name to the signal's list (the empty name marks the default result). */
-static int record_result(signal_t *signal, const char *name)
-{
-  char **grown;
-  char *copy;
-
-  if (!*name) {
-    signal->default_result = 1;
-    return 1;
-  }
-  for (int i = 0; i < signal->result_count; i++)
-    if (strcmp(signal->results[i], name) == 0)
-      return 1;
-  copy = copy_string(name);
-  grown = copy ? realloc(signal->results, (signal->result_count + 1) * sizeof *grown) : NULL;
-  if (!grown) {
-    free(copy);
-    return 0;
-  }
-  signal->results = grown;
-  signal->results[signal->result_count++] = copy;
-  return 1;
-}
-
+/* Records the result name (the empty name: the default result), keeping what was analyzed into it. */
 int32_t BTStub_Initiate(intptr_t instrumentHandle, const char *selectorString, const char *resultName)
 {
   session_t *session;
@@ -973,13 +1184,13 @@ int32_t BTStub_Initiate(intptr_t instrumentHandle, const char *selectorString, c
 
   lock();
   status = resolve(instrumentHandle, selectorString, &session, &signal, &rest);
-  if (status == 0 && !record_result(signal, or_empty(resultName)))
+  if (status == 0 && !result_to_set(signal, or_empty(resultName)))
     status = out_of_memory(session);
   unlock();
   return status;
 }
 
-/* Stores the waveform (iqData: interleaved real, imaginary) for the signal and records the result name. */
+/* Stores the waveform (iqData: interleaved real, imaginary) under the result it names. */
 static int32_t analyze(intptr_t handle, const char *selector, const char *resultName, double x0, double dx,
                        const float *iqData, int32_t iqSamples)
 {
@@ -995,18 +1206,18 @@ static int32_t analyze(intptr_t handle, const char *selector, const char *result
                   iqData ? "" : ", no array");
   } else if (status == 0) {
     float *samples = malloc((2 * (size_t)iqSamples + 1) * sizeof *samples);
-    if (!samples) {
+    result_t *result = samples ? result_to_set(signal, or_empty(resultName)) : NULL;
+    if (!result) {
+      free(samples);
       status = out_of_memory(session);
     } else {
       if (iqSamples > 0)
         memcpy(samples, iqData, 2 * (size_t)iqSamples * sizeof *samples);
-      free(signal->samples);
-      signal->samples = samples;
-      signal->sample_count = iqSamples;
-      signal->x0 = x0;
-      signal->dx = dx;
-      if (!record_result(signal, or_empty(resultName)))
-        status = out_of_memory(session);
+      free(result->samples);
+      result->samples = samples;
+      result->sample_count = iqSamples;
+      result->x0 = x0;
+      result->dx = dx;
     }
   }
   unlock();
@@ -1045,19 +1256,22 @@ int32_t BTStub_GetAllNamedResultNames(intptr_t instrumentHandle, const char *sel
     size_t length = 0;
     char *names;
     for (int i = 0; i < signal->result_count; i++)
-      length += strlen(signal->results[i]) + 1;
+      length += strlen(signal->results[i].name) + 1;
     names = calloc(length + 1, 1);
     if (!names) {
       status = out_of_memory(session);
       put_string("", resultNames, arraySize, actualArraySize);
     } else {
       for (int i = 0; i < signal->result_count; i++) {
-        if (i > 0)
+        if (!*signal->results[i].name) {
+          *defaultResultExists = 1;
+          continue;
+        }
+        if (*names)
           strcat(names, ",");
-        strcat(names, signal->results[i]);
+        strcat(names, signal->results[i].name);
       }
       put_string(names, resultNames, arraySize, actualArraySize);
-      *defaultResultExists = signal->default_result;
       free(names);
     }
   }
@@ -1065,6 +1279,7 @@ int32_t BTStub_GetAllNamedResultNames(intptr_t instrumentHandle, const char *sel
   return status;
 }
 
+/* Drops the result the selector names (result::NAME, else the default result) with its waveform. */
 int32_t BTStub_ClearNamedResult(intptr_t instrumentHandle, const char *selectorString)
 {
   session_t *session;
@@ -1075,22 +1290,9 @@ int32_t BTStub_ClearNamedResult(intptr_t instrumentHandle, const char *selectorS
   lock();
   status = resolve(instrumentHandle, selectorString, &session, &signal, &rest);
   if (status == 0) {
-    const char *name = "";
-    size_t length = 0;
-    find_result_part(rest, &name, &length);
-    if (length == 0) {
-      signal->default_result = 0;
-    } else {
-      for (int i = 0; i < signal->result_count; i++) {
-        if (strlen(signal->results[i]) == length && memcmp(signal->results[i], name, length) == 0) {
-          free(signal->results[i]);
-          memmove(&signal->results[i], &signal->results[i + 1],
-                  (signal->result_count - i - 1) * sizeof *signal->results);
-          signal->result_count--;
-          break;
-        }
-      }
-    }
+    int index = named_result_index(signal, rest);
+    if (index >= 0)
+      remove_result(signal, index);
   }
   unlock();
   return status;
@@ -1105,33 +1307,36 @@ int32_t BTStub_ClearAllNamedResults(intptr_t instrumentHandle, const char *selec
 
   lock();
   status = resolve(instrumentHandle, selectorString, &session, &signal, &rest);
-  if (status == 0) {
-    for (int i = 0; i < signal->result_count; i++)
-      free(signal->results[i]);
-    signal->result_count = 0;
-    signal->default_result = 0;
-  }
+  while (status == 0 && signal->result_count > 0)
+    remove_result(signal, signal->result_count - 1);
   unlock();
   return status;
 }
 
-/* ---- fetches: all answered from the stored waveform ---- */
+/* ---- fetches: answered from the waveform of the result the selector names ---- */
 
-static float real_part(const signal_t *signal, int32_t index) { return signal->samples[2 * index]; }
-static float imaginary_part(const signal_t *signal, int32_t index) { return signal->samples[2 * index + 1]; }
-
-/* Scalar outputs: output k is the real part of sample k (0 where there are too few). */
-static int32_t fetch_scalars(intptr_t handle, const char *selector, double *const *outputs, int count)
+/* Finds the result a fetch's selector names: NULL when the selector fails or the result has no waveform. */
+static int32_t resolve_result(intptr_t handle, const char *selector, const result_t **result)
 {
   session_t *session;
   signal_t *signal;
   const char *rest;
+  int32_t status = resolve(handle, selector, &session, &signal, &rest);
+
+  *result = status == 0 ? find_result(signal, rest) : NULL;
+  return status;
+}
+
+/* Scalar outputs: output k is the real part of sample k (0 where there are too few). */
+static int32_t fetch_scalars(intptr_t handle, const char *selector, double *const *outputs, int count)
+{
+  const result_t *result;
   int32_t status;
 
   lock();
-  status = resolve(handle, selector, &session, &signal, &rest);
+  status = resolve_result(handle, selector, &result);
   for (int k = 0; k < count; k++)
-    *outputs[k] = (status == 0 && k < signal->sample_count) ? real_part(signal, k) : 0;
+    *outputs[k] = k < samples_of(result) ? real_part(result, k) : 0;
   unlock();
   return status;
 }
@@ -1140,23 +1345,21 @@ static int32_t fetch_scalars(intptr_t handle, const char *selector, double *cons
 static int32_t fetch_floats(intptr_t handle, const char *selector, double *x0, double *dx, float *first,
                             float *second, int32_t arraySize, int32_t *actualArraySize)
 {
-  session_t *session;
-  signal_t *signal;
-  const char *rest;
+  const result_t *result;
   int32_t status;
 
   lock();
-  status = resolve(handle, selector, &session, &signal, &rest);
+  status = resolve_result(handle, selector, &result);
   if (x0)
-    *x0 = status == 0 ? signal->x0 : 0;
+    *x0 = result ? result->x0 : 0;
   if (dx)
-    *dx = status == 0 ? signal->dx : 0;
-  *actualArraySize = status == 0 ? signal->sample_count : 0;
-  for (int32_t i = 0; status == 0 && i < arraySize && i < signal->sample_count; i++) {
+    *dx = result ? result->dx : 0;
+  *actualArraySize = samples_of(result);
+  for (int32_t i = 0; i < arraySize && i < samples_of(result); i++) {
     if (first)
-      first[i] = real_part(signal, i);
+      first[i] = real_part(result, i);
     if (second)
-      second[i] = imaginary_part(signal, i);
+      second[i] = imaginary_part(result, i);
   }
   unlock();
   return status;
@@ -1166,17 +1369,15 @@ static int32_t fetch_floats(intptr_t handle, const char *selector, double *x0, d
 static int32_t fetch_doubles(intptr_t handle, const char *selector, double *const *arrays, int count,
                              int32_t arraySize, int32_t *actualArraySize)
 {
-  session_t *session;
-  signal_t *signal;
-  const char *rest;
+  const result_t *result;
   int32_t status;
 
   lock();
-  status = resolve(handle, selector, &session, &signal, &rest);
-  *actualArraySize = status == 0 ? signal->sample_count : 0;
+  status = resolve_result(handle, selector, &result);
+  *actualArraySize = samples_of(result);
   for (int k = 0; k < count; k++)
-    for (int32_t i = 0; status == 0 && arrays[k] && i < arraySize && i < signal->sample_count; i++)
-      arrays[k][i] = real_part(signal, i);
+    for (int32_t i = 0; arrays[k] && i < arraySize && i < samples_of(result); i++)
+      arrays[k][i] = real_part(result, i);
   unlock();
   return status;
 }
@@ -1185,25 +1386,16 @@ static int32_t fetch_doubles(intptr_t handle, const char *selector, double *cons
 static int32_t fetch_bits(intptr_t handle, const char *selector, int8_t *bits, int32_t arraySize,
                           int32_t *actualArraySize)
 {
-  session_t *session;
-  signal_t *signal;
-  const char *rest;
+  const result_t *result;
   int32_t status;
 
   lock();
-  status = resolve(handle, selector, &session, &signal, &rest);
-  *actualArraySize = status == 0 ? signal->sample_count : 0;
-  for (int32_t i = 0; status == 0 && bits && i < arraySize && i < signal->sample_count; i++)
-    bits[i] = real_part(signal, i) > 0 ? 1 : 0;
+  status = resolve_result(handle, selector, &result);
+  *actualArraySize = samples_of(result);
+  for (int32_t i = 0; bits && i < arraySize && i < samples_of(result); i++)
+    bits[i] = real_part(result, i) > 0 ? 1 : 0;
   unlock();
   return status;
-}
-
-int32_t BTStub_AutoLevel(intptr_t instrumentHandle, const char *selectorString, double measurementInterval,
-                         double *referenceLevel)
-{
-  double *outputs[] = { referenceLevel };
-  return fetch_scalars(instrumentHandle, selectorString, outputs, 1);
 }
 
 int32_t BTStub_TxpFetchEdrPowers(intptr_t instrumentHandle, const char *selectorString, double timeout,
@@ -1459,17 +1651,15 @@ int32_t BTStub_ModAccFetchFrequencyErrorWiPlusW0TraceEdr(intptr_t instrumentHand
 int32_t BTStub_ModAccFetchConstellationTrace(intptr_t instrumentHandle, const char *selectorString, double timeout,
                                              float *constellation, int32_t arraySize, int32_t *actualArraySize)
 {
-  session_t *session;
-  signal_t *signal;
-  const char *rest;
+  const result_t *result;
   int32_t status;
 
   lock();
-  status = resolve(instrumentHandle, selectorString, &session, &signal, &rest);
-  *actualArraySize = status == 0 ? signal->sample_count : 0;
-  if (status == 0 && constellation && arraySize > 0) {
-    int32_t count = arraySize < signal->sample_count ? arraySize : signal->sample_count;
-    memcpy(constellation, signal->samples, 2 * (size_t)count * sizeof *constellation);
+  status = resolve_result(instrumentHandle, selectorString, &result);
+  *actualArraySize = samples_of(result);
+  if (result && constellation && arraySize > 0) {
+    int32_t count = arraySize < result->sample_count ? arraySize : result->sample_count;
+    memcpy(constellation, result->samples, 2 * (size_t)count * sizeof *constellation);
   }
   unlock();
   return status;

@@ -58,6 +58,27 @@ namespace RFmxBTMXTests
             }
         }
 
+        /// <summary>
+        /// Each result property of results that was never set reads the real part of the sample at its place among
+        /// the ids named prefix + ..., in id order (0 where there are too few samples).
+        /// </summary>
+        public static void ResultPropertiesAnswerFrom(object results, string prefix, float[] iq)
+        {
+            float[] reals = Reals(iq);
+            RFmxBTMXPropertyId[] ids = Enum.GetValues<RFmxBTMXPropertyId>().Where(id => id.ToString().StartsWith(prefix)).OrderBy(id => id).ToArray();
+            MethodInfo[] getters = results.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                .Where(m => m.Name.StartsWith("Get") && IsProperty(m)).ToArray();
+            Assert.NotEmpty(getters);
+            foreach (MethodInfo getter in getters)
+            {
+                int place = Array.IndexOf(ids, Enum.Parse<RFmxBTMXPropertyId>(prefix + getter.Name.Substring(3)));
+                double real = place < reals.Length ? reals[place] : 0;
+                object[] args = { "", null };
+                Assert.Equal(0, (int)getter.Invoke(results, args));
+                Assert.True(Convert.ToDouble(args[1]) == (args[1] is double ? real : (int)real), getter.Name);
+            }
+        }
+
         private static bool IsProperty(MethodInfo m)
         {
             ParameterInfo[] p = m.GetParameters();
@@ -102,7 +123,7 @@ namespace RFmxBTMXTests
         /// in parameter order, traces and spectra the reals (a second one the imaginary parts) with x0 and dx,
         /// double arrays the reals, bits 1 for a positive real, the constellation the samples.
         /// </summary>
-        public static void FetchesAnswerFrom(object results, float[] iq)
+        public static void FetchesAnswerFrom(object results, float[] iq, string selector = "")
         {
             float[] reals = Reals(iq);
             float[] imaginaries = Imaginaries(iq);
@@ -114,7 +135,7 @@ namespace RFmxBTMXTests
             {
                 ParameterInfo[] parameters = fetch.GetParameters();
                 object[] args = new object[parameters.Length];
-                args[0] = "";
+                args[0] = selector;
                 args[1] = 10.0;
                 Assert.Equal(0, (int)fetch.Invoke(results, args));
                 for (int i = 2; i < args.Length; i++)

@@ -1,4 +1,5 @@
 // Jobs 4 and 5: measurement control, analysis of caller-supplied I/Q and named results.
+using System;
 using NationalInstruments.RFmx.BTMX;
 using NationalInstruments.RFmx.InstrMX;
 using Xunit;
@@ -15,7 +16,12 @@ namespace RFmxBTMXTests
             RFmxBTMX bt = session.GetBTSignalConfiguration("control");
             bt.SetReferenceLevel("", -5);
 
-            Assert.Equal(0, bt.SelectMeasurements("", RFmxBTMXMeasurementTypes.ModAcc | RFmxBTMXMeasurementTypes.Txp, true));
+            Assert.Equal(0, bt.SelectMeasurements("", RFmxBTMXMeasurementTypes.Txp | RFmxBTMXMeasurementTypes.PowerRamp, true));
+            bt.Txp.Configuration.GetMeasurementEnabled("", out bool txpEnabled);
+            bt.PowerRamp.Configuration.GetMeasurementEnabled("", out bool powerRampEnabled);
+            bt.ModAcc.Configuration.GetMeasurementEnabled("", out bool modAccEnabled);
+            bt.Txp.Configuration.GetAllTracesEnabled("", out bool txpAllTracesEnabled);
+            Assert.Equal((true, true, false, true), (txpEnabled, powerRampEnabled, modAccEnabled, txpAllTracesEnabled));
             Assert.Equal(0, bt.Commit(""));
             Assert.Equal(0, bt.Initiate("", "run1"));
             Assert.Equal(0, bt.WaitForMeasurementComplete("", 10));
@@ -27,6 +33,8 @@ namespace RFmxBTMXTests
             Checks.Analyze(bt);
             Assert.Equal(0, bt.AutoLevel("", 1e-3, out double referenceLevel));
             Assert.Equal(Checks.Iq[0], referenceLevel);
+            bt.GetReferenceLevel("", out double levelSet);
+            Assert.Equal(referenceLevel, levelSet);
             bt.GetAllNamedResultNames("", out string[] names, out _);
             Assert.Equal(new[] { "run1" }, names);
 
@@ -48,8 +56,10 @@ namespace RFmxBTMXTests
             Assert.Equal(0, bt.AnalyzeIQ("", "second", Device.Waveform(Checks.X0, Checks.Dx, other), true, out bool averagingDone));
 #pragma warning restore CS0618
             Assert.True(averagingDone);
-            Checks.FetchesAnswerFrom(bt.Txp.Results, other);
+            Checks.FetchesAnswerFrom(bt.Txp.Results, Array.Empty<float>());
             Checks.Analyze(bt);
+            Checks.FetchesAnswerFrom(bt.Txp.Results, Checks.Iq);
+            Checks.FetchesAnswerFrom(bt.Txp.Results, other, RFmxBTMX.BuildResultString("second"));
 
             Assert.Equal(0, bt.GetAllNamedResultNames("", out string[] names, out bool defaultResultExists));
             Assert.Equal(new[] { "first", "second" }, names);
@@ -63,6 +73,7 @@ namespace RFmxBTMXTests
             bt.GetAllNamedResultNames("", out names, out defaultResultExists);
             Assert.Empty(names);
             Assert.False(defaultResultExists);
+            Checks.FetchesAnswerFrom(bt.Txp.Results, Array.Empty<float>());
         }
     }
 }

@@ -14,6 +14,7 @@ namespace RFmxBTMXTests
             RFmxBTMX bt = session.GetBTSignalConfiguration(prefix);
             Checks.Analyze(bt);
             Checks.FetchesAnswerFrom(results(bt), Checks.Iq);
+            Checks.ResultPropertiesAnswerFrom(results(bt), prefix, Checks.Iq);
             Checks.PropertiesRoundTrip(bt, results(bt), prefix);
         }
 
@@ -54,10 +55,12 @@ namespace RFmxBTMXTests
 
         [Theory]
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
-        public void PowerRampConfigurationAndResultPropertiesReachTheDevice(string path)
+        public void PowerRampResultPropertiesComeFromTheAnalyzedWaveform(string path)
         {
             using RFmxInstrMX session = Device.Open(path);
             RFmxBTMX bt = session.GetBTSignalConfiguration("ramp");
+            Checks.Analyze(bt);
+            Checks.ResultPropertiesAnswerFrom(bt.PowerRamp.Results, "PowerRampResults", Checks.Iq);
             Checks.PropertiesRoundTrip(bt, bt.PowerRamp.Configuration, "PowerRamp");
             Checks.PropertiesRoundTrip(bt, bt.PowerRamp.Results, "PowerRampResults");
         }
