@@ -378,25 +378,6 @@ static int32_t resolve(intptr_t handle, const char *selector, session_t **sessio
   return 0;
 }
 
-/* Finds the result::NAME part of a selector's rest; the name runs to the next "/". */
-static int find_result_part(const char *rest, const char **name, size_t *length)
-{
-  const char *part = rest;
-  while (part) {
-    if (strncasecmp(part, RESULT_PREFIX, strlen(RESULT_PREFIX)) == 0) {
-      const char *slash;
-      *name = part + strlen(RESULT_PREFIX);
-      slash = strchr(*name, '/');
-      *length = slash ? (size_t)(slash - *name) : strlen(*name);
-      return 1;
-    }
-    part = strchr(part, '/');
-    if (part)
-      part++;
-  }
-  return 0;
-}
-
 /* ---- results ---- */
 
 static int find_result_index(const signal_t *signal, const char *name, size_t length)
@@ -407,13 +388,18 @@ static int find_result_index(const signal_t *signal, const char *name, size_t le
   return -1;
 }
 
-/* The index of the result a selector's rest names (result::NAME, else the default result), -1 if there is none. */
+/* The index of the result a selector's rest names (its result::NAME part, the name running to the next "/", else
+   the default result), -1 if there is none. */
 static int named_result_index(const signal_t *signal, const char *rest)
 {
-  const char *name = "";
-  size_t length = 0;
-  find_result_part(rest, &name, &length);
-  return find_result_index(signal, name, length);
+  for (const char *part = rest; part; part = strchr(part, '/') ? strchr(part, '/') + 1 : NULL) {
+    if (strncasecmp(part, RESULT_PREFIX, strlen(RESULT_PREFIX)) == 0) {
+      const char *name = part + strlen(RESULT_PREFIX);
+      const char *slash = strchr(name, '/');
+      return find_result_index(signal, name, slash ? (size_t)(slash - name) : strlen(name));
+    }
+  }
+  return find_result_index(signal, "", 0);
 }
 
 static const result_t *find_result(const signal_t *signal, const char *rest)
