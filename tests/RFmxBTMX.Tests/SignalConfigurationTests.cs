@@ -71,7 +71,9 @@ namespace RFmxBTMXTests
         [MemberData(nameof(Device.Paths), MemberType = typeof(Device))]
         public void CloneCopiesTheSignalAndDeleteAndDisposeEndIt(string path)
         {
-            using RFmxInstrMX session = Device.Open(path);
+            string resource = "BT-" + Guid.NewGuid().ToString("N");
+            using RFmxInstrMX session = Device.Open(path, resource);
+            using RFmxInstrMX sameDevice = Device.Open(path, resource);
             RFmxBTMX original = session.GetBTSignalConfiguration("original");
             original.SetCenterFrequency("", 2.426e9);
 
@@ -92,6 +94,11 @@ namespace RFmxBTMXTests
             Assert.Throws<ObjectDisposedException>(() => original.Txp.Configuration.SetAveragingCount("", 3));
             session.Impl.CheckIfSignalExists("original", out exists, out _);
             Assert.False(exists);
+
+            RFmxBTMX deletedElsewhere = session.GetBTSignalConfiguration("elsewhere");
+            sameDevice.GetBTSignalConfiguration("elsewhere").DeleteSignalConfiguration();
+            deletedElsewhere.Dispose();
+            Assert.True(deletedElsewhere.IsDisposed);
 
             RFmxBTMX defaultSignal = session.GetBTSignalConfiguration();
             defaultSignal.Dispose();
