@@ -46,7 +46,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         int ConfigureReferenceLevel(string selectorString, double referenceLevel);
         int ConfigureReferenceLevelUnits(string selectorString, int referenceLevelUnits);
         int ConfigureSoftwareEdgeTrigger(string selectorString, double triggerDelay, bool enableTrigger);
-        int CreateSignalConfiguration(string selectorString);
+        int CreateSignalConfiguration(string signalName);
         int DeleteSignalConfiguration(bool ignoreDriverError);
         int DisableTrigger(string selectorString);
         int FrequencyRangeConfigureAveraging(string selectorString, int averagingEnabled, int averagingCount);

@@ -20,7 +20,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         private bool _isDisposed = false;
         private RFmxInstrMXGrpcSessionInfo _grpcSessionInfo;
         private const int InternalSoftwareErrorCode = -380595;
-        private const int BTPersonality = 1024;
+        internal const int BTPersonality = 1024;
         #endregion
 
         #region Internal properties
@@ -367,7 +367,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             }
             catch (RpcException e)
             {
-                throw TransformException(e, out int errorCode);
+                throw TransformException(e, out _);
             }
             return returnValue;
         }
@@ -505,9 +505,9 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         }
 
         [SecurityCritical]
-        public  int CreateSignalConfiguration(string selectorString)
+        public  int CreateSignalConfiguration(string signalName)
         {
-            return TestForError(grpcMethod: () => RFmxBTMXGrpcMethods.CreateSignalConfiguration(_grpcSessionInfo, selectorString));    
+            return TestForError(grpcMethod: () => RFmxBTMXGrpcMethods.CreateSignalConfiguration(_grpcSessionInfo, signalName));    
         }
 
         [SecurityCritical]
@@ -1078,17 +1078,17 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             {
                 // If the buffer is not initialized by the user, create a new wfm object with correct vector size
                 csToneAmplitude = csToneAmplitude ?? new AnalogWaveform<float>(actualArraySize);
-                IAnalogWaveformService2<float> analogWaveform = ((IServiceProvider)csToneAmplitude).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-                analogWaveform.LoadDataNoChangedEvent(csToneAmplitudeData);
-                analogWaveform.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
-                analogWaveform.OnChanged(0, csToneAmplitude.SampleCount, WaveformChangeType.ScaleIsDirty);
+                IAnalogWaveformService2<float> csToneAmplitudeService = ((IServiceProvider)csToneAmplitude).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                csToneAmplitudeService.LoadDataNoChangedEvent(csToneAmplitudeData);
+                csToneAmplitudeService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
+                csToneAmplitudeService.OnChanged(0, csToneAmplitude.SampleCount, WaveformChangeType.ScaleIsDirty);
                 
                 // If the buffer is not initialized by the user, create a new wfm object with correct vector size
                 csTonePhase = csTonePhase ?? new AnalogWaveform<float>(actualArraySize);
-                IAnalogWaveformService2<float> analogWaveform2 = ((IServiceProvider)csTonePhase).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-                analogWaveform2.LoadDataNoChangedEvent(csTonePhaseData);
-                analogWaveform2.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
-                analogWaveform2.OnChanged(0, csTonePhase.SampleCount, WaveformChangeType.ScaleIsDirty);
+                IAnalogWaveformService2<float> csTonePhaseService = ((IServiceProvider)csTonePhase).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                csTonePhaseService.LoadDataNoChangedEvent(csTonePhaseData);
+                csTonePhaseService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
+                csTonePhaseService.OnChanged(0, csTonePhase.SampleCount, WaveformChangeType.ScaleIsDirty);
             }
             return returnValue;
         }
@@ -1490,20 +1490,20 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 limitWithExceptionMask = limitWithExceptionMask ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> spectrumService = ((IServiceProvider)limitWithExceptionMask).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
-                spectrumService.LoadDataNoChangedEvent(limitWithExceptionMaskData);
-                spectrumService.SetStartFrequencyNoChangedEvent(x0);
-                spectrumService.SetFrequencyIncrementNoChangedEvent(dx);
-                spectrumService.OnChanged(0, limitWithExceptionMask.SampleCount, SpectrumChangeType.ScaleIsDirty);
+                ISpectrumService<float> limitWithExceptionMaskService = ((IServiceProvider)limitWithExceptionMask).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                limitWithExceptionMaskService.LoadDataNoChangedEvent(limitWithExceptionMaskData);
+                limitWithExceptionMaskService.SetStartFrequencyNoChangedEvent(x0);
+                limitWithExceptionMaskService.SetFrequencyIncrementNoChangedEvent(dx);
+                limitWithExceptionMaskService.OnChanged(0, limitWithExceptionMask.SampleCount, SpectrumChangeType.ScaleIsDirty);
                 
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 limitWithoutExceptionMask = limitWithoutExceptionMask ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> spectrumService2 = ((IServiceProvider)limitWithoutExceptionMask).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
-                spectrumService2.LoadDataNoChangedEvent(limitWithoutExceptionMaskData);
-                spectrumService2.SetStartFrequencyNoChangedEvent(x0);
-                spectrumService2.SetFrequencyIncrementNoChangedEvent(dx);
-                spectrumService2.OnChanged(0, limitWithoutExceptionMask.SampleCount, SpectrumChangeType.ScaleIsDirty);
+                ISpectrumService<float> limitWithoutExceptionMaskService = ((IServiceProvider)limitWithoutExceptionMask).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                limitWithoutExceptionMaskService.LoadDataNoChangedEvent(limitWithoutExceptionMaskData);
+                limitWithoutExceptionMaskService.SetStartFrequencyNoChangedEvent(x0);
+                limitWithoutExceptionMaskService.SetFrequencyIncrementNoChangedEvent(dx);
+                limitWithoutExceptionMaskService.OnChanged(0, limitWithoutExceptionMask.SampleCount, SpectrumChangeType.ScaleIsDirty);
             }
             return returnValue;
         }

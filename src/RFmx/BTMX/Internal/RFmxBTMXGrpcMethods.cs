@@ -396,16 +396,13 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             return reply.Status;
         }
 
-        /// <summary>
-        /// The selector argument is sent as the new signal's name, not as a selector.
-        /// </summary>
-        internal static int CreateSignalConfiguration(RFmxInstrMXGrpcSessionInfo sessionInfo, string selectorString)
+        internal static int CreateSignalConfiguration(RFmxInstrMXGrpcSessionInfo sessionInfo, string signalName)
         {
             NiRFmxBluetoothClient client = sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
             CreateSignalConfigurationRequest request = new CreateSignalConfigurationRequest()
             {
                 Instrument = sessionInfo.Session,
-                SignalName = selectorString,
+                SignalName = signalName,
             };
 
             CreateSignalConfigurationResponse reply = client.CreateSignalConfiguration(request);

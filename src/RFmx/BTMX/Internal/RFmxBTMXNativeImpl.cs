@@ -58,22 +58,22 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       if (!cloning && !signalName.Equals(RFmxBTMX.DefaultSignalName))
       {
         bool exists;
-        int status;
-        // The status must equal 1024 as well as the signal existing; any other status counts as
-        // absent, and a new signal configuration is then created under this name.
-        TestForError(instrSession.Impl.CheckIfSignalExists(signalName, out exists, out status));
-        if (!exists || status != 1024)
+        int personality;
+        // The personality must equal BTPersonality as well as the signal existing; any other
+        // personality counts as absent, and a new signal configuration is then created under this name.
+        TestForError(instrSession.Impl.CheckIfSignalExists(signalName, out exists, out personality));
+        if (!exists || personality != RFmxBTMXGrpcImpl.BTPersonality)
           TestForError(RFmxBTMXNativeMethods.CreateSignalConfiguration(InstrHandle, signalName));
       }
       else if (!cloning && signalName.Equals(RFmxBTMX.DefaultSignalName))
       {
         bool exists;
-        int status;
-        TestForError(instrSession.Impl.CheckIfSignalExists(RFmxBTMX.DefaultSignalNameUserVisible, out exists, out status));
+        int personality;
+        TestForError(instrSession.Impl.CheckIfSignalExists(RFmxBTMX.DefaultSignalNameUserVisible, out exists, out personality));
         // The last argument is log2(1024) + 1. Math.Log returns 10.0, so the argument is 11. The
         // int cast truncates, so a double just under 10 would give 10.
-        if (!exists || status != 1024)
-          TestForError(instrSession.Impl.CreateDefaultSignalConfiguration(RFmxBTMX.DefaultSignalNameUserVisible, (int) System.Math.Log(1024, 2) + 1));
+        if (!exists || personality != RFmxBTMXGrpcImpl.BTPersonality)
+          TestForError(instrSession.Impl.CreateDefaultSignalConfiguration(RFmxBTMX.DefaultSignalNameUserVisible, (int) System.Math.Log(RFmxBTMXGrpcImpl.BTPersonality, 2) + 1));
       }
     }
 
@@ -199,21 +199,21 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public bool CheckIfCurrentSignalExists()
     {
       bool signalExists = false;
-      int returnStatus;
+      int personality;
       // The default signal is compared ignoring case. It is checked under its user-visible name,
       // the same name the constructor uses.
       if(Session.SignalConfigurationName.Equals(RFmxBTMX.DefaultSignalName, StringComparison.OrdinalIgnoreCase))
       {
-	InstrSession.Impl.CheckIfSignalExists(RFmxBTMX.DefaultSignalNameUserVisible, out signalExists, out returnStatus);
-	// A signal counts as existing only when the driver reports it and the status is 1024, the same
-	// rule the constructor uses. The status from CheckIfSignalExists is not passed through
+	InstrSession.Impl.CheckIfSignalExists(RFmxBTMX.DefaultSignalNameUserVisible, out signalExists, out personality);
+	// A signal counts as existing only when the driver reports it and the personality is BTPersonality,
+	// the same rule the constructor uses. The return value of CheckIfSignalExists is not passed through
 	// TestForError, which avoids recursion.
-	signalExists = signalExists && returnStatus == 1024;
+	signalExists = signalExists && personality == RFmxBTMXGrpcImpl.BTPersonality;
       }
       else
       {
-	InstrSession.Impl.CheckIfSignalExists(Session.SignalConfigurationName, out signalExists, out returnStatus);
-	signalExists = signalExists && returnStatus == 1024;
+	InstrSession.Impl.CheckIfSignalExists(Session.SignalConfigurationName, out signalExists, out personality);
+	signalExists = signalExists && personality == RFmxBTMXGrpcImpl.BTPersonality;
       }
       return signalExists;
     }
@@ -332,9 +332,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     {
         // The inner exception is always null. The driver's text is the only information the
         // exception carries.
-        Exception exception = RFmxBTMXExceptionBuilder.RFmxException(description, null);
-
-      return exception;
+        return RFmxBTMXExceptionBuilder.RFmxException(description, null);
     }
 
     #region IDisposable Members
@@ -465,9 +463,9 @@ namespace NationalInstruments.RFmx.BTMX.Internal
   }
 
   [SecurityCritical]
-  public int CreateSignalConfiguration(string selectorString)
+  public int CreateSignalConfiguration(string signalName)
   {
-    return TestForError(RFmxBTMXNativeMethods.CreateSignalConfiguration(InstrHandle, selectorString));
+    return TestForError(RFmxBTMXNativeMethods.CreateSignalConfiguration(InstrHandle, signalName));
   }
 
   [SecurityCritical]
@@ -756,11 +754,11 @@ namespace NationalInstruments.RFmx.BTMX.Internal
   [SecurityCritical]
   public int AcpFetchMeasurementStatus(string selectorString, double timeout, out RFmxBTMXAcpResultsMeasurementStatus measurementStatus)
   {
-    int measurementStatusEnum;
-    int returnStatus = TestForError(RFmxBTMXNativeMethods.AcpFetchMeasurementStatus(InstrHandle, selectorString, timeout, out measurementStatusEnum));
+    int measurementStatusInt;
+    int returnStatus = TestForError(RFmxBTMXNativeMethods.AcpFetchMeasurementStatus(InstrHandle, selectorString, timeout, out measurementStatusInt));
     // The driver integer is cast straight to the enum. A value with no named member still converts
     // without an error.
-    measurementStatus = (RFmxBTMXAcpResultsMeasurementStatus)measurementStatusEnum;
+    measurementStatus = (RFmxBTMXAcpResultsMeasurementStatus)measurementStatusInt;
     return returnStatus;
   }
 
@@ -780,33 +778,33 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int TxpFetchLECteTransmitSlotPowersArray(string selectorString, double timeout, ref double[] transmitSlotAveragePowerMean, ref double[] transmitSlotPeakAbsolutePowerDeviationMaximum)
     {
       int status;
-      double[] transmitSlotAveragePowerMeanCorrect = null;
-      double[] transmitSlotPeakAbsolutePowerDeviationMaximumCorrect = null;
-      int transmitSlotPeakAbsolutePowerDeviationMaximumCorrectSize = 0;
+      double[] transmitSlotAveragePowerMeanBuffer = null;
+      double[] transmitSlotPeakAbsolutePowerDeviationMaximumBuffer = null;
       int transmitSlotAveragePowerMeanSize = 0;
+      int actualArraySize = 0;
 
       // This is the first of two calls. It passes null arrays with a capacity of 0 so the driver
       // only reports how many elements it has.
-      status = TestForError(RFmxBTMXNativeMethods.TxpFetchLECteTransmitSlotPowersArray(InstrHandle, selectorString, timeout, ref transmitSlotAveragePowerMeanCorrect, ref transmitSlotPeakAbsolutePowerDeviationMaximumCorrect, transmitSlotPeakAbsolutePowerDeviationMaximumCorrectSize, out transmitSlotAveragePowerMeanSize));
+      status = TestForError(RFmxBTMXNativeMethods.TxpFetchLECteTransmitSlotPowersArray(InstrHandle, selectorString, timeout, ref transmitSlotAveragePowerMeanBuffer, ref transmitSlotPeakAbsolutePowerDeviationMaximumBuffer, transmitSlotAveragePowerMeanSize, out actualArraySize));
       // TestForError has already thrown on a negative status, so this check is always true here.
       if (status >= 0)
       {
         // A caller's array is reused only when its length already matches. Otherwise it is
         // replaced, so the ref argument may point to a new array.
-        if (transmitSlotAveragePowerMean == null || transmitSlotAveragePowerMean.Length != transmitSlotAveragePowerMeanSize)
+        if (transmitSlotAveragePowerMean == null || transmitSlotAveragePowerMean.Length != actualArraySize)
         {
-          transmitSlotAveragePowerMean = new double[transmitSlotAveragePowerMeanSize];
+          transmitSlotAveragePowerMean = new double[actualArraySize];
         }
       
         // Both output arrays are sized from the one count returned by the first call. For example,
         // a count of 8 gives two arrays of length 8.
-        if (transmitSlotPeakAbsolutePowerDeviationMaximum == null || transmitSlotPeakAbsolutePowerDeviationMaximum.Length != transmitSlotAveragePowerMeanSize)
+        if (transmitSlotPeakAbsolutePowerDeviationMaximum == null || transmitSlotPeakAbsolutePowerDeviationMaximum.Length != actualArraySize)
         {
-          transmitSlotPeakAbsolutePowerDeviationMaximum = new double[transmitSlotAveragePowerMeanSize];
+          transmitSlotPeakAbsolutePowerDeviationMaximum = new double[actualArraySize];
         }
         // This second call fills the arrays using the size found by the first call. The size it
         // reports back is not used.
-        status = TestForError(RFmxBTMXNativeMethods.TxpFetchLECteTransmitSlotPowersArray(InstrHandle, selectorString, timeout, ref transmitSlotAveragePowerMean, ref transmitSlotPeakAbsolutePowerDeviationMaximum, transmitSlotAveragePowerMeanSize, out transmitSlotPeakAbsolutePowerDeviationMaximumCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.TxpFetchLECteTransmitSlotPowersArray(InstrHandle, selectorString, timeout, ref transmitSlotAveragePowerMean, ref transmitSlotPeakAbsolutePowerDeviationMaximum, actualArraySize, out transmitSlotAveragePowerMeanSize));
         
       }
         return status;
@@ -816,14 +814,14 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int TxpFetchPowerTrace(string selectorString, double timeout, ref AnalogWaveform<float> power)
     {
       int status;
-      float[] powerCorrect = null;
+      float[] powerBuffer = null;
       int powerSize = 0;
       int actualArraySize = 0;
-      double t0Correct = 0;
-      double dtCorrect = 0;
+      double t0 = 0;
+      double dt = 0;
       // This first call passes an empty buffer to learn the trace length. The timing values it
       // returns are overwritten by the second call.
-      status = TestForError(RFmxBTMXNativeMethods.TxpFetchPowerTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref powerCorrect, powerSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.TxpFetchPowerTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref powerBuffer, powerSize, out actualArraySize));
       if (status >= 0)
       {
         // A caller's waveform is reused when one is passed in. A new one is created only for null.
@@ -834,11 +832,11 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         analogWaveformService.InvalidateData();
         // The driver writes directly into the waveform's own storage, which is sized to the count
         // reported by the first call.
-        powerCorrect = analogWaveformService.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.TxpFetchPowerTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref powerCorrect, actualArraySize, out powerSize));
+        powerBuffer = analogWaveformService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.TxpFetchPowerTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref powerBuffer, actualArraySize, out powerSize));
         // Timing is set without raising a change event. The single OnChanged call below then
         // announces both the samples and the timing.
-        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dtCorrect), new PrecisionTimeSpan(t0Correct)));
+        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dt), new PrecisionTimeSpan(t0)));
         // The change notice covers every sample in the waveform, from index 0 to SampleCount.
         analogWaveformService.OnChanged(0, power.SampleCount, WaveformChangeType.Valid);
       }
@@ -849,12 +847,12 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchBRAccessCodeBits(string selectorString, double timeout, ref sbyte[] brAccessCodeBits)
     {
       int status;
-      sbyte[] brAccessCodeBitsCorrect = null;
+      sbyte[] brAccessCodeBitsBuffer = null;
       int brAccessCodeBitsSize = 0;
       int actualArraySize = 0;
       // This is the sizing call. It uses a null buffer and a capacity of 0, and only
       // actualArraySize is used from it.
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchBRAccessCodeBits(InstrHandle, selectorString, timeout, ref brAccessCodeBitsCorrect, brAccessCodeBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchBRAccessCodeBits(InstrHandle, selectorString, timeout, ref brAccessCodeBitsBuffer, brAccessCodeBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (brAccessCodeBits == null || brAccessCodeBits.Length != actualArraySize)
@@ -872,10 +870,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchBRHeaderBits(string selectorString, double timeout, ref sbyte[] brHeaderBits)
     {
       int status;
-      sbyte[] brHeaderBitsCorrect = null;
+      sbyte[] brHeaderBitsBuffer = null;
       int brHeaderBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchBRHeaderBits(InstrHandle, selectorString, timeout, ref brHeaderBitsCorrect, brHeaderBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchBRHeaderBits(InstrHandle, selectorString, timeout, ref brHeaderBitsBuffer, brHeaderBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (brHeaderBits == null || brHeaderBits.Length != actualArraySize)
@@ -891,10 +889,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchBRPayloadBits(string selectorString, double timeout, ref sbyte[] brPayloadBits)
     {
       int status;
-      sbyte[] brPayloadBitsCorrect = null;
+      sbyte[] brPayloadBitsBuffer = null;
       int brPayloadBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchBRPayloadBits(InstrHandle, selectorString, timeout, ref brPayloadBitsCorrect, brPayloadBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchBRPayloadBits(InstrHandle, selectorString, timeout, ref brPayloadBitsBuffer, brPayloadBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (brPayloadBits == null || brPayloadBits.Length != actualArraySize)
@@ -910,19 +908,19 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchConstellationTrace(string selectorString, double timeout, ref ComplexSingle[] constellation)
     {
       int status;
-      ComplexSingle[] constellationCorrect = null;
-      int constellationCorrectSize = 0;
-      int actualSizeArray = 0;
+      ComplexSingle[] constellationBuffer = null;
+      int constellationSize = 0;
+      int actualArraySize = 0;
       // The constellation uses the same two-call pattern: get the count, then fill an array of
       // exactly that length.
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchConstellationTrace(InstrHandle, selectorString, timeout, ref constellationCorrect, constellationCorrectSize, out actualSizeArray));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchConstellationTrace(InstrHandle, selectorString, timeout, ref constellationBuffer, constellationSize, out actualArraySize));
       if (status >= 0)
       {
-        if (constellation == null || constellation.Length != actualSizeArray)
+        if (constellation == null || constellation.Length != actualArraySize)
         {
-          constellation = new ComplexSingle[actualSizeArray];
+          constellation = new ComplexSingle[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchConstellationTrace(InstrHandle, selectorString, timeout, ref constellation, actualSizeArray, out constellationCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchConstellationTrace(InstrHandle, selectorString, timeout, ref constellation, actualArraySize, out constellationSize));
       }
         return status;
     }
@@ -931,21 +929,21 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchCSDetrendedPhaseTrace(string selectorString, double timeout, ref AnalogWaveform<float> csDetrendedPhase)
     {
       int status;
-      float[] csDetrendedPhaseCorrect = null;
+      float[] csDetrendedPhaseBuffer = null;
       int csDetrendedPhaseSize = 0;
       int actualArraySize = 0;
-      double t0Correct = 0;
-      double dtCorrect = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSDetrendedPhaseTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref csDetrendedPhaseCorrect, csDetrendedPhaseSize, out actualArraySize));
+      double t0 = 0;
+      double dt = 0;
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSDetrendedPhaseTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref csDetrendedPhaseBuffer, csDetrendedPhaseSize, out actualArraySize));
       if (status >= 0)
       {
         // The same waveform reuse and two-call fill apply here as in TxpFetchPowerTrace.
         csDetrendedPhase = csDetrendedPhase ?? new AnalogWaveform<float>(actualArraySize);
         var analogWaveformService = csDetrendedPhase.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
         analogWaveformService.InvalidateData();
-        csDetrendedPhaseCorrect = analogWaveformService.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSDetrendedPhaseTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref csDetrendedPhaseCorrect, actualArraySize, out csDetrendedPhaseSize));
-        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dtCorrect), new PrecisionTimeSpan(t0Correct)));
+        csDetrendedPhaseBuffer = analogWaveformService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSDetrendedPhaseTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref csDetrendedPhaseBuffer, actualArraySize, out csDetrendedPhaseSize));
+        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dt), new PrecisionTimeSpan(t0)));
         analogWaveformService.OnChanged(0, csDetrendedPhase.SampleCount, WaveformChangeType.Valid);
       }
         return status;
@@ -955,34 +953,34 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchCSToneTrace(string selectorString, double timeout, ref AnalogWaveform<float> csToneAmplitude, ref AnalogWaveform<float> csTonePhase)
     {
       int status;
-      float[] csToneAmplitudeCorrect = null;
-      float[] csTonePhaseCorrect = null;
-      int csToneAmplitudeCorrectSize = 0;
+      float[] csToneAmplitudeBuffer = null;
+      float[] csTonePhaseBuffer = null;
+      int csToneAmplitudeSize = 0;
       int actualArraySize = 0;
-      double t0Correct = 0;
-      double dtCorrect = 0;
+      double t0 = 0;
+      double dt = 0;
       // This is one sizing call for both traces. The amplitude and phase traces share a single
       // length and a single timing.
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSToneTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref csToneAmplitudeCorrect, ref csTonePhaseCorrect, csToneAmplitudeCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSToneTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref csToneAmplitudeBuffer, ref csTonePhaseBuffer, csToneAmplitudeSize, out actualArraySize));
       if (status >= 0)
       {
         csToneAmplitude = csToneAmplitude ?? new AnalogWaveform<float>(actualArraySize);
-        var analogWaveformService = csToneAmplitude.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-        analogWaveformService.InvalidateData();
-        csToneAmplitudeCorrect = analogWaveformService.RequestBuffer(actualArraySize).Array;
+        var csToneAmplitudeService = csToneAmplitude.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+        csToneAmplitudeService.InvalidateData();
+        csToneAmplitudeBuffer = csToneAmplitudeService.RequestBuffer(actualArraySize).Array;
         // The phase waveform gets its own buffer of the same length as the amplitude waveform.
         csTonePhase = csTonePhase ?? new AnalogWaveform<float>(actualArraySize);
-        var analogWaveformService1 = csTonePhase.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-        analogWaveformService1.InvalidateData();
-        csTonePhaseCorrect = analogWaveformService1.RequestBuffer(actualArraySize).Array;
+        var csTonePhaseService = csTonePhase.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+        csTonePhaseService.InvalidateData();
+        csTonePhaseBuffer = csTonePhaseService.RequestBuffer(actualArraySize).Array;
         // Both buffers are filled by one native call, so they come from the same acquisition.
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSToneTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref csToneAmplitudeCorrect, ref csTonePhaseCorrect, actualArraySize, out csToneAmplitudeCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchCSToneTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref csToneAmplitudeBuffer, ref csTonePhaseBuffer, actualArraySize, out csToneAmplitudeSize));
         // Both waveforms receive the same start time and interval before each one raises its
         // change event.
-        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dtCorrect), new PrecisionTimeSpan(t0Correct)));
-        analogWaveformService.OnChanged(0, csToneAmplitude.SampleCount, WaveformChangeType.Valid);
-        analogWaveformService1.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dtCorrect), new PrecisionTimeSpan(t0Correct)));
-        analogWaveformService1.OnChanged(0, csTonePhase.SampleCount, WaveformChangeType.Valid);
+        csToneAmplitudeService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dt), new PrecisionTimeSpan(t0)));
+        csToneAmplitudeService.OnChanged(0, csToneAmplitude.SampleCount, WaveformChangeType.Valid);
+        csTonePhaseService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dt), new PrecisionTimeSpan(t0)));
+        csTonePhaseService.OnChanged(0, csTonePhase.SampleCount, WaveformChangeType.Valid);
       }
         return status;
     }
@@ -991,17 +989,17 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchDemodulatedBitTrace(string selectorString, double timeout, ref sbyte[] demodulatedBits)
     {
       int status;
-      sbyte[] demodulatedBitsCorrect = null;
+      sbyte[] demodulatedBitsBuffer = null;
       int demodulatedBitsSize = 0;
-      int actualSizeArray = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDemodulatedBitTrace(InstrHandle, selectorString, timeout, ref demodulatedBitsCorrect, demodulatedBitsSize, out actualSizeArray));
+      int actualArraySize = 0;
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDemodulatedBitTrace(InstrHandle, selectorString, timeout, ref demodulatedBitsBuffer, demodulatedBitsSize, out actualArraySize));
       if (status >= 0)
       {
-        if (demodulatedBits == null || demodulatedBits.Length != actualSizeArray)
+        if (demodulatedBits == null || demodulatedBits.Length != actualArraySize)
         {
-          demodulatedBits = new sbyte[actualSizeArray];
+          demodulatedBits = new sbyte[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDemodulatedBitTrace(InstrHandle, selectorString, timeout, ref demodulatedBits, actualSizeArray, out demodulatedBitsSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDemodulatedBitTrace(InstrHandle, selectorString, timeout, ref demodulatedBits, actualArraySize, out demodulatedBitsSize));
       }
       return status;
     }
@@ -1010,10 +1008,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchDevmPerSymbolTrace(string selectorString, double timeout, ref float[] devmPerSymbol)
     {
       int status;
-      float[] devmPerSymbolCorrect = null;
+      float[] devmPerSymbolBuffer = null;
       int devmPerSymbolSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDevmPerSymbolTrace(InstrHandle, selectorString, timeout, ref devmPerSymbolCorrect, devmPerSymbolSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDevmPerSymbolTrace(InstrHandle, selectorString, timeout, ref devmPerSymbolBuffer, devmPerSymbolSize, out actualArraySize));
       if (status >= 0)
       {
         if (devmPerSymbol == null || devmPerSymbol.Length != actualArraySize)
@@ -1029,12 +1027,12 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchDf1maxTrace(string selectorString, double timeout, ref float[] time, ref float[] df1max)
     {
       int status;
-      float[] timeCorrect = null;
-      float[] df1maxCorrect = null;
-      int timeCorrectSize = 0;
+      float[] timeBuffer = null;
+      float[] df1maxBuffer = null;
+      int timeSize = 0;
       int actualArraySize = 0;
       // The time and deviation arrays share the single count returned here.
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf1maxTrace(InstrHandle, selectorString, timeout, ref timeCorrect, ref df1maxCorrect, timeCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf1maxTrace(InstrHandle, selectorString, timeout, ref timeBuffer, ref df1maxBuffer, timeSize, out actualArraySize));
       if (status >= 0)
       {
         if (time == null || time.Length != actualArraySize)
@@ -1046,7 +1044,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
           df1max = new float[actualArraySize];
         }
         // Both arrays are filled together, and each one has length actualArraySize.
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf1maxTrace(InstrHandle, selectorString, timeout, ref time, ref df1max, actualArraySize, out timeCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf1maxTrace(InstrHandle, selectorString, timeout, ref time, ref df1max, actualArraySize, out timeSize));
       }
         return status;
     }
@@ -1055,11 +1053,11 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchDf2maxTrace(string selectorString, double timeout, ref float[] time, ref float[] df2max)
     {
       int status;
-      float[] timeCorrect = null;
-      float[] df2maxCorrect = null;
-      int timeCorrectSize = 0;
+      float[] timeBuffer = null;
+      float[] df2maxBuffer = null;
+      int timeSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf2maxTrace(InstrHandle, selectorString, timeout, ref timeCorrect, ref df2maxCorrect, timeCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf2maxTrace(InstrHandle, selectorString, timeout, ref timeBuffer, ref df2maxBuffer, timeSize, out actualArraySize));
       if (status >= 0)
       {
         if (time == null || time.Length != actualArraySize)
@@ -1070,7 +1068,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         {
           df2max = new float[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf2maxTrace(InstrHandle, selectorString, timeout, ref time, ref df2max, actualArraySize, out timeCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchDf2maxTrace(InstrHandle, selectorString, timeout, ref time, ref df2max, actualArraySize, out timeSize));
       }
         return status;
     }
@@ -1079,10 +1077,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchEdrAccessCodeBits(string selectorString, double timeout, ref sbyte[] edrAccessCodeBits)
     {
       int status;
-      sbyte[] edrAccessCodeBitsCorrect = null;
+      sbyte[] edrAccessCodeBitsBuffer = null;
       int edrAccessCodeBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrAccessCodeBits(InstrHandle, selectorString, timeout, ref edrAccessCodeBitsCorrect, edrAccessCodeBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrAccessCodeBits(InstrHandle, selectorString, timeout, ref edrAccessCodeBitsBuffer, edrAccessCodeBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (edrAccessCodeBits == null || edrAccessCodeBits.Length != actualArraySize)
@@ -1098,10 +1096,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchEdrHeaderBits(string selectorString, double timeout, ref sbyte[] edrHeaderBits)
     {
       int status;
-      sbyte[] edrHeaderBitsCorrect = null;
+      sbyte[] edrHeaderBitsBuffer = null;
       int edrHeaderBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrHeaderBits(InstrHandle, selectorString, timeout, ref edrHeaderBitsCorrect, edrHeaderBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrHeaderBits(InstrHandle, selectorString, timeout, ref edrHeaderBitsBuffer, edrHeaderBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (edrHeaderBits == null || edrHeaderBits.Length != actualArraySize)
@@ -1117,10 +1115,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchEdrPayloadBits(string selectorString, double timeout, ref sbyte[] edrPayloadBits)
     {
       int status;
-      sbyte[] edrPayloadBitsCorrect = null;
+      sbyte[] edrPayloadBitsBuffer = null;
       int edrPayloadBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrPayloadBits(InstrHandle, selectorString, timeout, ref edrPayloadBitsCorrect, edrPayloadBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrPayloadBits(InstrHandle, selectorString, timeout, ref edrPayloadBitsBuffer, edrPayloadBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (edrPayloadBits == null || edrPayloadBits.Length != actualArraySize)
@@ -1136,10 +1134,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchEdrSynchronizationSequenceBits(string selectorString, double timeout, ref sbyte[] edrSynchronizationSequenceBits)
     {
       int status;
-      sbyte[] edrSynchronizationSequenceBitsCorrect = null;
+      sbyte[] edrSynchronizationSequenceBitsBuffer = null;
       int edrSynchronizationSequenceBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrSynchronizationSequenceBits(InstrHandle, selectorString, timeout, ref edrSynchronizationSequenceBitsCorrect, edrSynchronizationSequenceBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrSynchronizationSequenceBits(InstrHandle, selectorString, timeout, ref edrSynchronizationSequenceBitsBuffer, edrSynchronizationSequenceBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (edrSynchronizationSequenceBits == null || edrSynchronizationSequenceBits.Length != actualArraySize)
@@ -1155,10 +1153,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchEdrTrailerBits(string selectorString, double timeout, ref sbyte[] edrTrailerBits)
     {
       int status;
-      sbyte[] edrTrailerBitsCorrect = null;
+      sbyte[] edrTrailerBitsBuffer = null;
       int edrTrailerBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrTrailerBits(InstrHandle, selectorString, timeout, ref edrTrailerBitsCorrect, edrTrailerBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchEdrTrailerBits(InstrHandle, selectorString, timeout, ref edrTrailerBitsBuffer, edrTrailerBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (edrTrailerBits == null || edrTrailerBits.Length != actualArraySize)
@@ -1174,11 +1172,11 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchFrequencyErrorTraceBR(string selectorString, double timeout, ref float[] time, ref float[] frequencyError)
     {
       int status;
-      float[] timeCorrect = null;
-      float[] frequencyErrorCorrect = null;
-      int timeCorrectSize = 0;
+      float[] timeBuffer = null;
+      float[] frequencyErrorBuffer = null;
+      int timeSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceBR(InstrHandle, selectorString, timeout, ref timeCorrect, ref frequencyErrorCorrect, timeCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceBR(InstrHandle, selectorString, timeout, ref timeBuffer, ref frequencyErrorBuffer, timeSize, out actualArraySize));
       if (status >= 0)
       {
         if (time == null || time.Length != actualArraySize)
@@ -1189,7 +1187,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         {
           frequencyError = new float[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceBR(InstrHandle, selectorString, timeout, ref time, ref frequencyError, actualArraySize, out timeCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceBR(InstrHandle, selectorString, timeout, ref time, ref frequencyError, actualArraySize, out timeSize));
       }
         return status;
     }
@@ -1198,11 +1196,11 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchFrequencyErrorTraceLE(string selectorString, double timeout, ref float[] time, ref float[] frequencyError)
     {
       int status;
-      float[] timeCorrect = null;
-      float[] frequencyErrorCorrect = null;
-      int timeCorrectSize = 0;
+      float[] timeBuffer = null;
+      float[] frequencyErrorBuffer = null;
+      int timeSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceLE(InstrHandle, selectorString, timeout, ref timeCorrect, ref frequencyErrorCorrect, timeCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceLE(InstrHandle, selectorString, timeout, ref timeBuffer, ref frequencyErrorBuffer, timeSize, out actualArraySize));
       if (status >= 0)
       {
         if (time == null || time.Length != actualArraySize)
@@ -1213,7 +1211,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         {
           frequencyError = new float[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceLE(InstrHandle, selectorString, timeout, ref time, ref frequencyError, actualArraySize, out timeCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorTraceLE(InstrHandle, selectorString, timeout, ref time, ref frequencyError, actualArraySize, out timeSize));
       }
         return status;
     }
@@ -1222,11 +1220,11 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchFrequencyErrorWiPlusW0TraceEdr(string selectorString, double timeout, ref float[] time, ref float[] frequencyErrorWiPlusW0)
     {
       int status;
-      float[] timeCorrect = null;
-      float[] frequencyErrorWiPlusW0Correct = null;
-      int timeCorrectSize = 0;
+      float[] timeBuffer = null;
+      float[] frequencyErrorWiPlusW0Buffer = null;
+      int timeSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorWiPlusW0TraceEdr(InstrHandle, selectorString, timeout, ref timeCorrect, ref frequencyErrorWiPlusW0Correct, timeCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorWiPlusW0TraceEdr(InstrHandle, selectorString, timeout, ref timeBuffer, ref frequencyErrorWiPlusW0Buffer, timeSize, out actualArraySize));
       if (status >= 0)
       {
         if (time == null || time.Length != actualArraySize)
@@ -1237,7 +1235,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         {
           frequencyErrorWiPlusW0 = new float[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorWiPlusW0TraceEdr(InstrHandle, selectorString, timeout, ref time, ref frequencyErrorWiPlusW0, actualArraySize, out timeCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyErrorWiPlusW0TraceEdr(InstrHandle, selectorString, timeout, ref time, ref frequencyErrorWiPlusW0, actualArraySize, out timeSize));
       }
         return status;
     }
@@ -1246,12 +1244,12 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchFrequencyTrace(string selectorString, double timeout, ref AnalogWaveform<float> frequency)
     {
       int status;
-      float[] frequencyCorrect = null;
-      int frequencyCorrectSize = 0;
+      float[] frequencyBuffer = null;
+      int frequencySize = 0;
       int actualArraySize = 0;
-      double t0Correct = 0;
-      double dtCorrect = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref frequencyCorrect, frequencyCorrectSize, out actualArraySize));
+      double t0 = 0;
+      double dt = 0;
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref frequencyBuffer, frequencySize, out actualArraySize));
       if (status >= 0)
       {
         frequency = frequency ?? new AnalogWaveform<float>(actualArraySize);
@@ -1259,9 +1257,9 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         analogWaveformService.InvalidateData();
         // The frequency trace uses the same two-call fill into the waveform's buffer as the power
         // trace.
-        frequencyCorrect = analogWaveformService.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyTrace(InstrHandle, selectorString, timeout, out t0Correct, out dtCorrect, ref frequencyCorrect, actualArraySize, out frequencyCorrectSize));
-        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dtCorrect), new PrecisionTimeSpan(t0Correct)));
+        frequencyBuffer = analogWaveformService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchFrequencyTrace(InstrHandle, selectorString, timeout, out t0, out dt, ref frequencyBuffer, actualArraySize, out frequencySize));
+        analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dt), new PrecisionTimeSpan(t0)));
         analogWaveformService.OnChanged(0, frequency.SampleCount, WaveformChangeType.Valid);
       }
       return status;
@@ -1271,10 +1269,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLEAccessAddressBits(string selectorString, double timeout, ref sbyte[] leAccessAddressBits)
     {
       int status;
-      sbyte[] leAccessAddressBitsCorrect = null;
+      sbyte[] leAccessAddressBitsBuffer = null;
       int leAccessAddressBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLEAccessAddressBits(InstrHandle, selectorString, timeout, ref leAccessAddressBitsCorrect, leAccessAddressBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLEAccessAddressBits(InstrHandle, selectorString, timeout, ref leAccessAddressBitsBuffer, leAccessAddressBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (leAccessAddressBits == null || leAccessAddressBits.Length != actualArraySize)
@@ -1290,10 +1288,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLECodingIndicatorBits(string selectorString, double timeout, ref sbyte[] leCodingIndicatorBits)
     {
       int status;
-      sbyte[] leCodingIndicatorBitsCorrect = null;
+      sbyte[] leCodingIndicatorBitsBuffer = null;
       int leCodingIndicatorBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLECodingIndicatorBits(InstrHandle, selectorString, timeout, ref leCodingIndicatorBitsCorrect, leCodingIndicatorBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLECodingIndicatorBits(InstrHandle, selectorString, timeout, ref leCodingIndicatorBitsBuffer, leCodingIndicatorBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (leCodingIndicatorBits == null || leCodingIndicatorBits.Length != actualArraySize)
@@ -1309,10 +1307,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLECrcBits(string selectorString, double timeout, ref sbyte[] leCrcBits)
     {
       int status;
-      sbyte[] leCrcBitsCorrect = null;
+      sbyte[] leCrcBitsBuffer = null;
       int leCrcBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLECrcBits(InstrHandle, selectorString, timeout, ref leCrcBitsCorrect, leCrcBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLECrcBits(InstrHandle, selectorString, timeout, ref leCrcBitsBuffer, leCrcBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (leCrcBits == null || leCrcBits.Length != actualArraySize)
@@ -1328,10 +1326,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLEPduBits(string selectorString, double timeout, ref sbyte[] lePduBits)
     {
       int status;
-      sbyte[] lePduBitsCorrect = null;
+      sbyte[] lePduBitsBuffer = null;
       int lePduBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLEPduBits(InstrHandle, selectorString, timeout, ref lePduBitsCorrect, lePduBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLEPduBits(InstrHandle, selectorString, timeout, ref lePduBitsBuffer, lePduBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (lePduBits == null || lePduBits.Length != actualArraySize)
@@ -1347,10 +1345,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLEPreambleBits(string selectorString, double timeout, ref sbyte[] lePreambleBits)
     {
       int status;
-      sbyte[] lePreambleBitsCorrect = null;
+      sbyte[] lePreambleBitsBuffer = null;
       int lePreambleBitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLEPreambleBits(InstrHandle, selectorString, timeout, ref lePreambleBitsCorrect, lePreambleBitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLEPreambleBits(InstrHandle, selectorString, timeout, ref lePreambleBitsBuffer, lePreambleBitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (lePreambleBits == null || lePreambleBits.Length != actualArraySize)
@@ -1366,10 +1364,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLETerm1Bits(string selectorString, double timeout, ref sbyte[] leTerm1Bits)
     {
       int status;
-      sbyte[] leTerm1BitsCorrect = null;
+      sbyte[] leTerm1BitsBuffer = null;
       int leTerm1BitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLETerm1Bits(InstrHandle, selectorString, timeout, ref leTerm1BitsCorrect, leTerm1BitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLETerm1Bits(InstrHandle, selectorString, timeout, ref leTerm1BitsBuffer, leTerm1BitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (leTerm1Bits == null || leTerm1Bits.Length != actualArraySize)
@@ -1385,10 +1383,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int ModAccFetchLETerm2Bits(string selectorString, double timeout, ref sbyte[] leTerm2Bits)
     {
       int status;
-      sbyte[] leTerm2BitsCorrect = null;
+      sbyte[] leTerm2BitsBuffer = null;
       int leTerm2BitsSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLETerm2Bits(InstrHandle, selectorString, timeout, ref leTerm2BitsCorrect, leTerm2BitsSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchLETerm2Bits(InstrHandle, selectorString, timeout, ref leTerm2BitsBuffer, leTerm2BitsSize, out actualArraySize));
       if (status >= 0)
       {
         if (leTerm2Bits == null || leTerm2Bits.Length != actualArraySize)
@@ -1404,17 +1402,17 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int ModAccFetchRmsDevmTrace(string selectorString, double timeout, ref float[] rmsDevm)
     {
       int status;
-      float[] rmsDevmCorrect = null;
-      int rmsDevmCorrectSize = 0;
+      float[] rmsDevmBuffer = null;
+      int rmsDevmSize = 0;
       int actualArraySize = 0;
-      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchRmsDevmTrace(InstrHandle, selectorString, timeout, ref rmsDevmCorrect, rmsDevmCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.ModAccFetchRmsDevmTrace(InstrHandle, selectorString, timeout, ref rmsDevmBuffer, rmsDevmSize, out actualArraySize));
       if (status >= 0)
       {
         if (rmsDevm == null || rmsDevm.Length != actualArraySize)
         {
           rmsDevm = new float[actualArraySize];
         }
-        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchRmsDevmTrace(InstrHandle, selectorString, timeout, ref rmsDevm, actualArraySize, out rmsDevmCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.ModAccFetchRmsDevmTrace(InstrHandle, selectorString, timeout, ref rmsDevm, actualArraySize, out rmsDevmSize));
       }
         return status;
     }
@@ -1423,28 +1421,28 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int TwentydBBandwidthFetchSpectrum(string selectorString, double timeout, ref Spectrum<float> spectrum)
     {
       int status;
-      float[] spectrumCorrect = null;
-      int spectrumCorrectSize = 0;
+      float[] spectrumBuffer = null;
+      int spectrumSize = 0;
       int actualArraySize = 0;
-      double f0Correct = 0;
-      double dfCorrect = 0;
+      double f0 = 0;
+      double df = 0;
       // This first call gets only the bin count. The start frequency and frequency step are taken
       // from the second call.
-      status = TestForError(RFmxBTMXNativeMethods.TwentydBBandwidthFetchSpectrum(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref spectrumCorrect, spectrumCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.TwentydBBandwidthFetchSpectrum(InstrHandle, selectorString, timeout, out f0, out df, ref spectrumBuffer, spectrumSize, out actualArraySize));
       if (status >= 0)
       {
         spectrum = spectrum ?? new Spectrum<float>(actualArraySize);
         var spectrumService = spectrum.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
         spectrumService.InvalidateData();
         // The driver writes into the spectrum's own buffer, which is sized to the bin count.
-        spectrumCorrect = spectrumService.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.TwentydBBandwidthFetchSpectrum(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref spectrumCorrect, actualArraySize, out spectrumCorrectSize));
+        spectrumBuffer = spectrumService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.TwentydBBandwidthFetchSpectrum(InstrHandle, selectorString, timeout, out f0, out df, ref spectrumBuffer, actualArraySize, out spectrumSize));
         // The start frequency and step are set without events. The single OnChanged call below
         // publishes them along with the data.
-        spectrumService.SetStartFrequencyNoChangedEvent(f0Correct);
+        spectrumService.SetStartFrequencyNoChangedEvent(f0);
         // The frequency of bin k is f0 + k·df. For example, with f0 = 2.4e9 and df = 1e3, bin 10
         // is at 2.40001e9 Hz.
-        spectrumService.SetFrequencyIncrementNoChangedEvent(dfCorrect);
+        spectrumService.SetFrequencyIncrementNoChangedEvent(df);
         spectrumService.OnChanged(0, spectrum.SampleCount, SpectrumChangeType.Valid);
       }
       return status;
@@ -1454,12 +1452,12 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int FrequencyRangeFetchSpectrum(string selectorString, double timeout, ref Spectrum<float> spectrum)
     {
       int status;
-      float[] spectrumCorrect = null;
-      int spectrumCorrectSize = 0;
+      float[] spectrumBuffer = null;
+      int spectrumSize = 0;
       int actualArraySize = 0;
-      double f0Correct = 0;
-      double dfCorrect = 0;
-      status = TestForError(RFmxBTMXNativeMethods.FrequencyRangeFetchSpectrum(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref spectrumCorrect, spectrumCorrectSize, out actualArraySize));
+      double f0 = 0;
+      double df = 0;
+      status = TestForError(RFmxBTMXNativeMethods.FrequencyRangeFetchSpectrum(InstrHandle, selectorString, timeout, out f0, out df, ref spectrumBuffer, spectrumSize, out actualArraySize));
       if (status >= 0)
       {
         // The frequency-range spectrum follows the same sizing and fill steps as the 20 dB
@@ -1467,10 +1465,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
         spectrum = spectrum ?? new Spectrum<float>(actualArraySize);
         var spectrumService = spectrum.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
         spectrumService.InvalidateData();
-        spectrumCorrect = spectrumService.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.FrequencyRangeFetchSpectrum(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref spectrumCorrect, actualArraySize, out spectrumCorrectSize));
-        spectrumService.SetStartFrequencyNoChangedEvent(f0Correct);
-        spectrumService.SetFrequencyIncrementNoChangedEvent(dfCorrect);
+        spectrumBuffer = spectrumService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.FrequencyRangeFetchSpectrum(InstrHandle, selectorString, timeout, out f0, out df, ref spectrumBuffer, actualArraySize, out spectrumSize));
+        spectrumService.SetStartFrequencyNoChangedEvent(f0);
+        spectrumService.SetFrequencyIncrementNoChangedEvent(df);
         spectrumService.OnChanged(0, spectrum.SampleCount, SpectrumChangeType.Valid);
       }
       return status;
@@ -1480,24 +1478,24 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int AcpFetchAbsolutePowerTrace(string selectorString, double timeout, ref Spectrum<float> absolutePower)
     {
       int status;
-      float[] absolutePowerCorrect = null;
+      float[] absolutePowerBuffer = null;
       int absolutePowerSize = 0;
       int actualArraySize = 0;
-      double f0Correct = 0;
-      double dfCorrect = 0;
-      status = TestForError(RFmxBTMXNativeMethods.AcpFetchAbsolutePowerTrace(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref absolutePowerCorrect, absolutePowerSize, out actualArraySize));
+      double f0 = 0;
+      double df = 0;
+      status = TestForError(RFmxBTMXNativeMethods.AcpFetchAbsolutePowerTrace(InstrHandle, selectorString, timeout, out f0, out df, ref absolutePowerBuffer, absolutePowerSize, out actualArraySize));
       if (status >= 0)
       {
         // Spectrum reuse and the two-call fill work the same way as in
         // TwentydBBandwidthFetchSpectrum.
         absolutePower = absolutePower ?? new Spectrum<float>(actualArraySize);
-        var spectrumService1 = absolutePower.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
-        spectrumService1.InvalidateData();
-        absolutePowerCorrect = spectrumService1.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.AcpFetchAbsolutePowerTrace(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref absolutePowerCorrect, actualArraySize, out absolutePowerSize));
-        spectrumService1.SetStartFrequencyNoChangedEvent(f0Correct);
-        spectrumService1.SetFrequencyIncrementNoChangedEvent(dfCorrect);
-        spectrumService1.OnChanged(0, absolutePower.SampleCount, SpectrumChangeType.Valid);
+        var spectrumService = absolutePower.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+        spectrumService.InvalidateData();
+        absolutePowerBuffer = spectrumService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.AcpFetchAbsolutePowerTrace(InstrHandle, selectorString, timeout, out f0, out df, ref absolutePowerBuffer, actualArraySize, out absolutePowerSize));
+        spectrumService.SetStartFrequencyNoChangedEvent(f0);
+        spectrumService.SetFrequencyIncrementNoChangedEvent(df);
+        spectrumService.OnChanged(0, absolutePower.SampleCount, SpectrumChangeType.Valid);
       }
       return status;
     }
@@ -1506,33 +1504,33 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int AcpFetchMaskTrace(string selectorString, double timeout, ref Spectrum<float> limitWithExceptionMask, ref Spectrum<float> limitWithoutExceptionMask)
     {
       int status;
-      float[] limitWithExceptionMaskCorrect = null;
-      float[] limitWithoutExceptionMaskCorrect = null;
-      int limitWithExceptionMaskCorrectSize = 0;
+      float[] limitWithExceptionMaskBuffer = null;
+      float[] limitWithoutExceptionMaskBuffer = null;
+      int limitWithExceptionMaskSize = 0;
       int actualArraySize = 0;
-      double f0Correct = 0;
-      double dfCorrect = 0;
+      double f0 = 0;
+      double df = 0;
       // One sizing call covers both mask traces, so they share the same length and the same
       // frequency axis.
-      status = TestForError(RFmxBTMXNativeMethods.AcpFetchMaskTrace(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref limitWithExceptionMaskCorrect, ref limitWithoutExceptionMaskCorrect, limitWithExceptionMaskCorrectSize, out actualArraySize));
+      status = TestForError(RFmxBTMXNativeMethods.AcpFetchMaskTrace(InstrHandle, selectorString, timeout, out f0, out df, ref limitWithExceptionMaskBuffer, ref limitWithoutExceptionMaskBuffer, limitWithExceptionMaskSize, out actualArraySize));
       if (status >= 0)
       {
         limitWithExceptionMask = limitWithExceptionMask ?? new Spectrum<float>(actualArraySize);
-        var spectrumService = limitWithExceptionMask.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
-        spectrumService.InvalidateData();
-        limitWithExceptionMaskCorrect = spectrumService.RequestBuffer(actualArraySize).Array;
+        var limitWithExceptionMaskService = limitWithExceptionMask.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+        limitWithExceptionMaskService.InvalidateData();
+        limitWithExceptionMaskBuffer = limitWithExceptionMaskService.RequestBuffer(actualArraySize).Array;
         limitWithoutExceptionMask = limitWithoutExceptionMask ?? new Spectrum<float>(actualArraySize);
-        var spectrumService1 = limitWithoutExceptionMask.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
-        spectrumService1.InvalidateData();
-        limitWithoutExceptionMaskCorrect = spectrumService1.RequestBuffer(actualArraySize).Array;
+        var limitWithoutExceptionMaskService = limitWithoutExceptionMask.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+        limitWithoutExceptionMaskService.InvalidateData();
+        limitWithoutExceptionMaskBuffer = limitWithoutExceptionMaskService.RequestBuffer(actualArraySize).Array;
         // Both masks are filled in one native call, then each one receives the same f0 and df.
-        status = TestForError(RFmxBTMXNativeMethods.AcpFetchMaskTrace(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref limitWithExceptionMaskCorrect, ref limitWithoutExceptionMaskCorrect, actualArraySize, out limitWithExceptionMaskCorrectSize));
-        spectrumService.SetStartFrequencyNoChangedEvent(f0Correct);
-        spectrumService.SetFrequencyIncrementNoChangedEvent(dfCorrect);
-        spectrumService.OnChanged(0, limitWithExceptionMask.SampleCount, SpectrumChangeType.Valid);
-        spectrumService1.SetStartFrequencyNoChangedEvent(f0Correct);
-        spectrumService1.SetFrequencyIncrementNoChangedEvent(dfCorrect);
-        spectrumService1.OnChanged(0, limitWithoutExceptionMask.SampleCount, SpectrumChangeType.Valid);
+        status = TestForError(RFmxBTMXNativeMethods.AcpFetchMaskTrace(InstrHandle, selectorString, timeout, out f0, out df, ref limitWithExceptionMaskBuffer, ref limitWithoutExceptionMaskBuffer, actualArraySize, out limitWithExceptionMaskSize));
+        limitWithExceptionMaskService.SetStartFrequencyNoChangedEvent(f0);
+        limitWithExceptionMaskService.SetFrequencyIncrementNoChangedEvent(df);
+        limitWithExceptionMaskService.OnChanged(0, limitWithExceptionMask.SampleCount, SpectrumChangeType.Valid);
+        limitWithoutExceptionMaskService.SetStartFrequencyNoChangedEvent(f0);
+        limitWithoutExceptionMaskService.SetFrequencyIncrementNoChangedEvent(df);
+        limitWithoutExceptionMaskService.OnChanged(0, limitWithoutExceptionMask.SampleCount, SpectrumChangeType.Valid);
       }
       return status;
     }
@@ -1541,46 +1539,46 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int AcpFetchOffsetMeasurementArray(string selectorString, double timeout, ref double[] lowerAbsolutePower, ref double[] upperAbsolutePower, ref double[] lowerRelativePower, ref double[] upperRelativePower, ref double[] lowerMargin, ref double[] upperMargin)
     {
       int status;
-      double[] lowerAbsolutePowerCorrect = null;
-      double[] upperAbsolutePowerCorrect = null;
-      double[] lowerRelativePowerCorrect = null;
-      double[] upperRelativePowerCorrect = null;
-      double[] lowerMarginCorrect = null;
-      double[] upperMarginCorrect = null;
-      int lowerAbsolutePowerCorrectSize = 0;
+      double[] lowerAbsolutePowerBuffer = null;
+      double[] upperAbsolutePowerBuffer = null;
+      double[] lowerRelativePowerBuffer = null;
+      double[] upperRelativePowerBuffer = null;
+      double[] lowerMarginBuffer = null;
+      double[] upperMarginBuffer = null;
       int lowerAbsolutePowerSize = 0;
+      int actualArraySize = 0;
       // This call returns the number of offsets. All six result arrays are then sized to that
       // count.
-      status = TestForError(RFmxBTMXNativeMethods.AcpFetchOffsetMeasurementArray(InstrHandle, selectorString, timeout, ref lowerAbsolutePowerCorrect, ref upperAbsolutePowerCorrect, ref lowerRelativePowerCorrect, ref upperRelativePowerCorrect, ref lowerMarginCorrect, ref upperMarginCorrect, lowerAbsolutePowerCorrectSize, out lowerAbsolutePowerSize));
+      status = TestForError(RFmxBTMXNativeMethods.AcpFetchOffsetMeasurementArray(InstrHandle, selectorString, timeout, ref lowerAbsolutePowerBuffer, ref upperAbsolutePowerBuffer, ref lowerRelativePowerBuffer, ref upperRelativePowerBuffer, ref lowerMarginBuffer, ref upperMarginBuffer, lowerAbsolutePowerSize, out actualArraySize));
       if (status >= 0)
       {
-        if (lowerAbsolutePower == null || lowerAbsolutePower.Length != lowerAbsolutePowerSize)
+        if (lowerAbsolutePower == null || lowerAbsolutePower.Length != actualArraySize)
         {
-          lowerAbsolutePower = new double[lowerAbsolutePowerSize];
+          lowerAbsolutePower = new double[actualArraySize];
         }
-        if (upperAbsolutePower == null || upperAbsolutePower.Length != lowerAbsolutePowerSize)
+        if (upperAbsolutePower == null || upperAbsolutePower.Length != actualArraySize)
         {
-          upperAbsolutePower = new double[lowerAbsolutePowerSize];
+          upperAbsolutePower = new double[actualArraySize];
         }
-        if (lowerRelativePower == null || lowerRelativePower.Length != lowerAbsolutePowerSize)
+        if (lowerRelativePower == null || lowerRelativePower.Length != actualArraySize)
         {
-          lowerRelativePower = new double[lowerAbsolutePowerSize];
+          lowerRelativePower = new double[actualArraySize];
         }
-        if (upperRelativePower == null || upperRelativePower.Length != lowerAbsolutePowerSize)
+        if (upperRelativePower == null || upperRelativePower.Length != actualArraySize)
         {
-          upperRelativePower = new double[lowerAbsolutePowerSize];
+          upperRelativePower = new double[actualArraySize];
         }
-        if (lowerMargin == null || lowerMargin.Length != lowerAbsolutePowerSize)
+        if (lowerMargin == null || lowerMargin.Length != actualArraySize)
         {
-          lowerMargin = new double[lowerAbsolutePowerSize];
+          lowerMargin = new double[actualArraySize];
         }
-        if (upperMargin == null || upperMargin.Length != lowerAbsolutePowerSize)
+        if (upperMargin == null || upperMargin.Length != actualArraySize)
         {
-          upperMargin = new double[lowerAbsolutePowerSize];
+          upperMargin = new double[actualArraySize];
         }
         // The six arrays are filled in one call, so index i in each array refers to the same
         // offset.
-        status = TestForError(RFmxBTMXNativeMethods.AcpFetchOffsetMeasurementArray(InstrHandle, selectorString, timeout, ref lowerAbsolutePower, ref upperAbsolutePower, ref lowerRelativePower, ref upperRelativePower, ref lowerMargin, ref upperMargin, lowerAbsolutePowerSize, out lowerAbsolutePowerCorrectSize));
+        status = TestForError(RFmxBTMXNativeMethods.AcpFetchOffsetMeasurementArray(InstrHandle, selectorString, timeout, ref lowerAbsolutePower, ref upperAbsolutePower, ref lowerRelativePower, ref upperRelativePower, ref lowerMargin, ref upperMargin, actualArraySize, out lowerAbsolutePowerSize));
       }
       return status;
     }
@@ -1589,22 +1587,22 @@ namespace NationalInstruments.RFmx.BTMX.Internal
       public int AcpFetchSpectrum(string selectorString, double timeout, ref Spectrum<float> spectrum)
     {
       int status;
-      float[] spectrumCorrect = null;
-      int spectrumCorrectSize = 0;
+      float[] spectrumBuffer = null;
+      int spectrumSize = 0;
       int actualArraySize = 0;
-      double f0Correct = 0;
-      double dfCorrect = 0;
-      status = TestForError(RFmxBTMXNativeMethods.AcpFetchSpectrum(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref spectrumCorrect, spectrumCorrectSize, out actualArraySize));
+      double f0 = 0;
+      double df = 0;
+      status = TestForError(RFmxBTMXNativeMethods.AcpFetchSpectrum(InstrHandle, selectorString, timeout, out f0, out df, ref spectrumBuffer, spectrumSize, out actualArraySize));
       if (status >= 0)
       {
         // The ACP spectrum follows the same sizing and fill steps as the other spectrum fetches.
         spectrum = spectrum ?? new Spectrum<float>(actualArraySize);
         var spectrumService = spectrum.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
         spectrumService.InvalidateData();
-        spectrumCorrect = spectrumService.RequestBuffer(actualArraySize).Array;
-        status = TestForError(RFmxBTMXNativeMethods.AcpFetchSpectrum(InstrHandle, selectorString, timeout, out f0Correct, out dfCorrect, ref spectrumCorrect, actualArraySize, out spectrumCorrectSize));
-        spectrumService.SetStartFrequencyNoChangedEvent(f0Correct);
-        spectrumService.SetFrequencyIncrementNoChangedEvent(dfCorrect);
+        spectrumBuffer = spectrumService.RequestBuffer(actualArraySize).Array;
+        status = TestForError(RFmxBTMXNativeMethods.AcpFetchSpectrum(InstrHandle, selectorString, timeout, out f0, out df, ref spectrumBuffer, actualArraySize, out spectrumSize));
+        spectrumService.SetStartFrequencyNoChangedEvent(f0);
+        spectrumService.SetFrequencyIncrementNoChangedEvent(df);
         spectrumService.OnChanged(0, spectrum.SampleCount, SpectrumChangeType.Valid);
       }
       return status;
@@ -1628,17 +1626,17 @@ namespace NationalInstruments.RFmx.BTMX.Internal
     public int GetAllNamedResultNames(string selectorString, out string[] resultNames, out bool defaultResultExists)
     {
       int returnValue;
-      string resultNames_ = null;
-      int defaultResultExists_;
+      string commaSeparatedResultNames = null;
+      int tempDefaultResultExists;
       
       // The raw status is checked separately but returned unchanged. A warning status reaches the
       // caller, and an error throws.
-      returnValue = RFmxBTMXNativeMethods.GetAllNamedResultNames(InstrHandle, selectorString, out resultNames_, out defaultResultExists_);
+      returnValue = RFmxBTMXNativeMethods.GetAllNamedResultNames(InstrHandle, selectorString, out commaSeparatedResultNames, out tempDefaultResultExists);
       TestForError(returnValue);
       // The driver returns the names as one comma-separated string.
-      resultNames = SplitStringByComma(resultNames_);
+      resultNames = SplitStringByComma(commaSeparatedResultNames);
       // Any nonzero value means the default result exists.
-      defaultResultExists = Convert.ToBoolean(defaultResultExists_);
+      defaultResultExists = Convert.ToBoolean(tempDefaultResultExists);
       return returnValue;
     }
 

@@ -90,7 +90,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                         {
                             // The default signal is rebuilt through the instrument session under
                             // its user-visible name; the second argument is log2(1024) + 1 = 11.
-                            instrSession.Impl.CreateDefaultSignalConfiguration(RFmxBTMX.DefaultSignalNameUserVisible, (int)Math.Log(1024, 2) + 1);
+                            instrSession.Impl.CreateDefaultSignalConfiguration(RFmxBTMX.DefaultSignalNameUserVisible, (int)Math.Log(RFmxBTMXGrpcImpl.BTPersonality, 2) + 1);
                         }
                         else
                         {
