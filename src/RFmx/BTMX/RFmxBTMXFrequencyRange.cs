@@ -98,8 +98,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // of settings through this class can run at once.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetBool(RFmxBTMXPropertyId.FrequencyRangeMeasurementEnabled, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetBool(RFmxBTMXPropertyId.FrequencyRangeMeasurementEnabled, updatedSelectorString, out value);
             }
             finally
             {
@@ -138,10 +138,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // property store, not on this lock.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The new value is stored against the merged selector, so it applies to this
                 // session's signal configuration.
-                returnValue = Session.Properties.SetBool(RFmxBTMXPropertyId.FrequencyRangeMeasurementEnabled, selectorStringInMemory, value);
+                returnValue = Session.Properties.SetBool(RFmxBTMXPropertyId.FrequencyRangeMeasurementEnabled, updatedSelectorString, value);
             }
             finally
             {
@@ -180,8 +180,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled; the value is in Hz.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.FrequencyRangeSpan, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.FrequencyRangeSpan, updatedSelectorString, out value);
             }
             finally
             {
@@ -220,10 +220,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // This setter takes only the read lock, as with SetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The span is passed on as given; any range check on it happens in the property
                 // store and comes back only as the returned status.
-                returnValue = Session.Properties.SetDouble(RFmxBTMXPropertyId.FrequencyRangeSpan, selectorStringInMemory, value);
+                returnValue = Session.Properties.SetDouble(RFmxBTMXPropertyId.FrequencyRangeSpan, updatedSelectorString, value);
             }
             finally
             {
@@ -260,10 +260,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 int enumValue;
                 // The enum is sent and received as a plain int.
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingEnabled, selectorStringInMemory, out enumValue);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingEnabled, updatedSelectorString, out enumValue);
 
                 // This cast runs even if the read failed, so value is then whatever the read left
                 // there; callers must check the status before using it. An int with no matching
@@ -305,11 +305,11 @@ namespace NationalInstruments.RFmx.BTMX
                 // This setter takes only the read lock, as with SetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
                 // The enum is sent as its underlying int, so its numbers must stay the same as
                 // those the property store expects.
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingEnabled, selectorStringInMemory, (int)value);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingEnabled, updatedSelectorString, (int)value);
             }
             finally
             {
@@ -346,8 +346,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingCount, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingCount, updatedSelectorString, out value);
             }
             finally
             {
@@ -385,9 +385,9 @@ namespace NationalInstruments.RFmx.BTMX
                 // here and come back only as a status code.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The count is passed on as given, with no range check at this layer.
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingCount, selectorStringInMemory, value);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.FrequencyRangeAveragingCount, updatedSelectorString, value);
             }
             finally
             {
@@ -426,8 +426,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetBool(RFmxBTMXPropertyId.FrequencyRangeAllTracesEnabled, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetBool(RFmxBTMXPropertyId.FrequencyRangeAllTracesEnabled, updatedSelectorString, out value);
             }
             finally
             {
@@ -466,8 +466,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // This setter takes only the read lock, as with SetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.SetBool(RFmxBTMXPropertyId.FrequencyRangeAllTracesEnabled, selectorStringInMemory, value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.SetBool(RFmxBTMXPropertyId.FrequencyRangeAllTracesEnabled, updatedSelectorString, value);
             }
             finally
             {
@@ -511,8 +511,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.FrequencyRangeNumberOfAnalysisThreads, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.FrequencyRangeNumberOfAnalysisThreads, updatedSelectorString, out value);
             }
             finally
             {
@@ -557,8 +557,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // this layer.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.FrequencyRangeNumberOfAnalysisThreads, selectorStringInMemory, value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.FrequencyRangeNumberOfAnalysisThreads, updatedSelectorString, value);
             }
             finally
             {
@@ -599,10 +599,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // This method sets two settings in one call and holds the read lock for that one
                 // call only.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Averaging on/off and the count both go through one call, so the caller gets one
                 // status for both instead of one per setting.
-                returnValue = Session.Impl.FrequencyRangeConfigureAveraging(selectorStringInMemory, (int)averagingEnabled, averagingCount);
+                returnValue = Session.Impl.FrequencyRangeConfigureAveraging(updatedSelectorString, (int)averagingEnabled, averagingCount);
             }
             finally
             {
@@ -639,10 +639,10 @@ namespace NationalInstruments.RFmx.BTMX
             {
                 // Same read-lock pattern as ConfigureAveraging.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The span goes through the configure call, not SetSpan; both act on the same
                 // setting, as the shared doc text shows.
-                returnValue = Session.Impl.FrequencyRangeConfigureSpan(selectorStringInMemory, span);
+                returnValue = Session.Impl.FrequencyRangeConfigureSpan(updatedSelectorString, span);
             }
             finally
             {
@@ -701,10 +701,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // a completed Frequency Range measurement.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // A failed read shows only in the returned status, so the out value must not be
                 // trusted when that status is nonzero.
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.FrequencyRangeResultsHighFrequency, selectorStringInMemory, out value);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.FrequencyRangeResultsHighFrequency, updatedSelectorString, out value);
             }
             finally
             {
@@ -747,8 +747,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetHighFrequency.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.FrequencyRangeResultsLowFrequency, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.FrequencyRangeResultsLowFrequency, updatedSelectorString, out value);
             }
             finally
             {
@@ -791,10 +791,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // The read lock is held for the whole wait up to the timeout, so a -1 timeout can
                 // hold off writers on this session with no limit.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The spectrum goes by ref, so callers should read the variable again after the
                 // call and not keep an older reference.
-                returnValue = Session.Impl.FrequencyRangeFetchSpectrum(selectorStringInMemory, timeout, ref spectrum);
+                returnValue = Session.Impl.FrequencyRangeFetchSpectrum(updatedSelectorString, timeout, ref spectrum);
             }
             finally
             {
@@ -838,10 +838,10 @@ namespace NationalInstruments.RFmx.BTMX
             {
                 // The read lock is held for the whole wait up to the timeout, as in FetchSpectrum.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Both frequencies come from one call, so they belong to the same acquisition,
                 // unlike two separate getter calls.
-                returnValue = Session.Impl.FrequencyRangeFetchMeasurement(selectorStringInMemory, timeout, out highFrequency, out lowFrequency);
+                returnValue = Session.Impl.FrequencyRangeFetchMeasurement(updatedSelectorString, timeout, out highFrequency, out lowFrequency);
             }
             finally
             {

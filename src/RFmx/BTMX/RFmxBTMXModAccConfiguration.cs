@@ -29,11 +29,11 @@ namespace NationalInstruments.RFmx.BTMX
         Session.SessionFunctionLock.EnterReadLock();
         // The caller's selector is validated and joined with the session's signal configuration
         // name before use. If validation throws, the finally block still releases the lock.
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // Errors come back as the int code from the property layer rather than as exceptions.
         // Callers must check it before trusting value.
-        return Session.Properties.GetBool(RFmxBTMXPropertyId.ModAccMeasurementEnabled, selectorStringCmn, out value);
+        return Session.Properties.GetBool(RFmxBTMXPropertyId.ModAccMeasurementEnabled, updatedSelectorString, out value);
       }
       finally
       {
@@ -51,9 +51,9 @@ namespace NationalInstruments.RFmx.BTMX
         // A setter takes the same shared read lock as a getter. Two threads setting the same
         // property are therefore not serialized by this lock, and the last write wins.
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-        return Session.Properties.SetBool(RFmxBTMXPropertyId.ModAccMeasurementEnabled, selectorStringCmn, value);
+        return Session.Properties.SetBool(RFmxBTMXPropertyId.ModAccMeasurementEnabled, updatedSelectorString, value);
       }
       finally
       {
@@ -67,12 +67,12 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
         int valueRaw;
 
         // The property is stored as an int, so the enum travels as its underlying integer in both
         // directions.
-        int errorCode = Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccBurstSynchronizationType, selectorStringCmn, out valueRaw);
+        int errorCode = Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccBurstSynchronizationType, updatedSelectorString, out valueRaw);
         // The cast has no range check. A raw value that matches no defined member reaches the
         // caller unchanged. It is also assigned even when errorCode reports a failure.
         value = (RFmxBTMXModAccBurstSynchronizationType)valueRaw;
@@ -90,12 +90,12 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // The enum's underlying integer is sent as is, so the numeric values of
         // RFmxBTMXModAccBurstSynchronizationType must stay in step with what the property layer
         // expects.
-        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccBurstSynchronizationType, selectorStringCmn, (int)value);
+        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccBurstSynchronizationType, updatedSelectorString, (int)value);
       }
       finally
       {
@@ -109,10 +109,10 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
         int valueRaw;
 
-        int errorCode = Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccIQOriginOffsetCorrectionEnabled, selectorStringCmn, out valueRaw);
+        int errorCode = Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccIQOriginOffsetCorrectionEnabled, updatedSelectorString, out valueRaw);
         // As with burst synchronization, this is an unchecked cast from the stored int. It is
         // assigned whatever errorCode says.
         value = (RFmxBTMXModAccIQOriginOffsetCorrectionEnabled)valueRaw;
@@ -130,11 +130,11 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // The setting goes out as the enum's integer value, so renumbering the enum changes what
         // is written.
-        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccIQOriginOffsetCorrectionEnabled, selectorStringCmn, (int)value);
+        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccIQOriginOffsetCorrectionEnabled, updatedSelectorString, (int)value);
       }
       finally
       {
@@ -148,10 +148,10 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
         int valueRaw;
 
-        int errorCode = Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccAveragingEnabled, selectorStringCmn, out valueRaw);
+        int errorCode = Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccAveragingEnabled, updatedSelectorString, out valueRaw);
         // This is an unchecked cast. An undefined integer comes back as an unnamed enum value
         // rather than as an error.
         value = (RFmxBTMXModAccAveragingEnabled)valueRaw;
@@ -169,9 +169,9 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccAveragingEnabled, selectorStringCmn, (int)value);
+        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccAveragingEnabled, updatedSelectorString, (int)value);
       }
       finally
       {
@@ -185,11 +185,11 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // The count is passed through unchanged. This code applies no lower or upper bound, so any
         // range rule lives behind the property layer.
-        return Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccAveragingCount, selectorStringCmn, out value);
+        return Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccAveragingCount, updatedSelectorString, out value);
       }
       finally
       {
@@ -203,11 +203,11 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // The count is written whether or not averaging is enabled. It only matters once averaging
         // is turned on.
-        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccAveragingCount, selectorStringCmn, value);
+        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccAveragingCount, updatedSelectorString, value);
       }
       finally
       {
@@ -221,9 +221,9 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-        return Session.Properties.GetBool(RFmxBTMXPropertyId.ModAccAllTracesEnabled, selectorStringCmn, out value);
+        return Session.Properties.GetBool(RFmxBTMXPropertyId.ModAccAllTracesEnabled, updatedSelectorString, out value);
       }
       finally
       {
@@ -237,9 +237,9 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
-        return Session.Properties.SetBool(RFmxBTMXPropertyId.ModAccAllTracesEnabled, selectorStringCmn, value);
+        return Session.Properties.SetBool(RFmxBTMXPropertyId.ModAccAllTracesEnabled, updatedSelectorString, value);
       }
       finally
       {
@@ -253,10 +253,10 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // The thread count is returned unchanged. No clamping happens here.
-        return Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccNumberOfAnalysisThreads, selectorStringCmn, out value);
+        return Session.Properties.GetInt(RFmxBTMXPropertyId.ModAccNumberOfAnalysisThreads, updatedSelectorString, out value);
       }
       finally
       {
@@ -270,11 +270,11 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // No range check is made on the thread count here, so zero or negative values reach the
         // property layer as given.
-        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccNumberOfAnalysisThreads, selectorStringCmn, value);
+        return Session.Properties.SetInt(RFmxBTMXPropertyId.ModAccNumberOfAnalysisThreads, updatedSelectorString, value);
       }
       finally
       {
@@ -291,11 +291,11 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // This sets the enable flag and the count in one call, instead of two separate property
         // writes through SetAveragingEnabled and SetAveragingCount.
-        return Session.Impl.ModAccConfigureAveraging(selectorStringCmn, (int)averagingEnabled, averagingCount);
+        return Session.Impl.ModAccConfigureAveraging(updatedSelectorString, (int)averagingEnabled, averagingCount);
       }
       finally
       {
@@ -310,11 +310,11 @@ namespace NationalInstruments.RFmx.BTMX
       try
       {
         Session.SessionFunctionLock.EnterReadLock();
-        string selectorStringCmn = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+        string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
         // This goes through the session implementation rather than the property setter. The result
         // is the same setting as SetBurstSynchronizationType, reached by a different path.
-        return Session.Impl.ModAccConfigureBurstSynchronizationType(selectorStringCmn, (int)burstSynchronizationType);
+        return Session.Impl.ModAccConfigureBurstSynchronizationType(updatedSelectorString, (int)burstSynchronizationType);
       }
       finally
       {

@@ -37,7 +37,7 @@ namespace NationalInstruments.RFmx.BTMX
 			// The status is kept in a local so the return can sit after the finally block, which
 			// means the lock is released before the caller sees the status. It is assigned only on
 			// the normal path, and an exception skips the return entirely.
-			int __result;
+			int returnValue;
 			// The lock is entered at the top of the try, so ExitReadLock in the finally runs on
 			// every later path. That includes a throw from selector validation or from the
 			// property read.
@@ -46,14 +46,14 @@ namespace NationalInstruments.RFmx.BTMX
 				// This is the shared side of the session lock. Any number of result reads may hold
 				// it together, and they wait only on a holder of the exclusive side.
 				Session.SessionFunctionLock.EnterReadLock();
-				// The selector is resolved after the lock is taken, so the fallback signal
-				// configuration name is read from the session while it is locked. When
-				// selectorString names no signal, Session.SignalConfigurationName is used instead.
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				// The selector is resolved after the lock is taken, so the session's signal
+				// configuration name, which is put in front of selectorString, is read while it is
+				// locked.
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The status from the property read is passed back as is. Nothing here turns a
 				// nonzero status into an exception, so callers must check the returned int before
 				// relying on value.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf1avgMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf1avgMean, updatedSelectorString, out value);
 			}
 			finally
 			{
@@ -63,7 +63,7 @@ namespace NationalInstruments.RFmx.BTMX
 			}
 			// By the time this runs, the finally block has already released the lock, so the
 			// caller can start another session call without deadlocking on this one.
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -85,21 +85,21 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetDf1avgMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Each getter takes and releases the lock on its own. Reading mean, maximum and
 				// minimum with three calls is therefore three separate locked steps, not one.
 				// FetchDf1 returns maximum and minimum together from a single call.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf1avgMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf1avgMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -121,21 +121,21 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetDf1avgMinimum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Only the property id differs from the mean and maximum reads. A wrong id still
 				// compiles and still returns a plausible double, so the id must match the method
 				// name.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf1avgMinimum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf1avgMinimum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -157,20 +157,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPeakDf1maxMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This reads the peak df1max statistic, not df1avg. The two families sit side by
 				// side in the property ids and are easy to swap unnoticed.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakDf1maxMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakDf1maxMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -192,20 +192,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetMinimumDf1maxMinimum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This pairs with GetPeakDf1maxMaximum. Neither value is returned by FetchDf1,
 				// which covers only the df1avg maximum and minimum.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsMinimumDf1maxMinimum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsMinimumDf1maxMinimum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -233,21 +233,21 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPercentageOfSymbolsAboveDf1maxThreshold(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The value is a percentage from 0 to 100, not a fraction. For example, 3 nibbles
 				// above the limit out of 200 reads back as 1.5. No fetch method in this class
 				// returns it, so this getter is the only way to read it here.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPercentageOfSymbolsAboveDf1maxThreshold, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPercentageOfSymbolsAboveDf1maxThreshold, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -269,20 +269,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetDf2avgMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// FetchDf2 does not return this mean, so this getter is the only member of this
 				// class that reads it.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf2avgMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf2avgMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -304,20 +304,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetDf2avgMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The df2avg maximum is available only through this getter. FetchDf2 returns the
 				// df2avg minimum and the threshold percentage, not the maximum.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf2avgMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf2avgMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -339,20 +339,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetDf2avgMinimum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the df2avgMinimum output of FetchDf2. The getter takes
 				// no timeout, while the fetch takes one and holds the lock for its wait.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf2avgMinimum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsDf2avgMinimum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -374,20 +374,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPeakDf2maxMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The peak df2max maximum is read by property id only. No fetch method in this
 				// class returns it.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakDf2maxMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakDf2maxMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -409,20 +409,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetMinimumDf2maxMinimum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The property id and the method name follow the same wording. Keep them together
 				// if either is renamed, since the id alone decides which result comes back.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsMinimumDf2maxMinimum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsMinimumDf2maxMinimum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -450,20 +450,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPercentageOfSymbolsAboveDf2maxThreshold(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The value is a percentage from 0 to 100. For example, 8 nibbles above the
 				// threshold out of 400 reads back as 2. It matches the second output of FetchDf2.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPercentageOfSymbolsAboveDf2maxThreshold, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPercentageOfSymbolsAboveDf2maxThreshold, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -485,20 +485,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetBRInitialFrequencyErrorMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is one of the three BR values that FetchFrequencyErrorBR also returns in a
 				// single call. Reading all three with getters takes the lock three separate times.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsBRInitialFrequencyErrorMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsBRInitialFrequencyErrorMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -520,20 +520,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetBRPeakFrequencyDriftMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This matches the peakFrequencyDriftMaximum output of FetchFrequencyErrorBR. It
 				// is read by property id with no timeout.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsBRPeakFrequencyDriftMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsBRPeakFrequencyDriftMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -555,20 +555,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetBRPeakFrequencyDriftRateMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This matches the third output of FetchFrequencyErrorBR. The BR drift-rate id
 				// differs from the LE one only by prefix, so keep the BR and LE ids apart.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsBRPeakFrequencyDriftRateMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsBRPeakFrequencyDriftRateMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -590,19 +590,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetEdrHeaderFrequencyErrorWiMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the EDR header error wi, the first output of FetchFrequencyErrorEdr.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsEdrHeaderFrequencyErrorWiMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsEdrHeaderFrequencyErrorWiMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -624,20 +624,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetEdrPeakFrequencyErrorWiPlusW0Maximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This reads the wi+w0 maximum, the second output of FetchFrequencyErrorEdr. Do
 				// not confuse it with the w0-only id read by the next getter.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsEdrPeakFrequencyErrorWiPlusW0Maximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsEdrPeakFrequencyErrorWiPlusW0Maximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -659,19 +659,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetEdrPeakFrequencyErrorW0Maximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This reads the w0-only maximum, the third output of FetchFrequencyErrorEdr.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsEdrPeakFrequencyErrorW0Maximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsEdrPeakFrequencyErrorW0Maximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -693,20 +693,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetLEInitialFrequencyErrorMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// FetchFrequencyErrorLE does not return the LE initial frequency error. This
 				// getter is the only member of this class that reads it.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEInitialFrequencyErrorMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEInitialFrequencyErrorMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -728,19 +728,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetLEPeakFrequencyErrorMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This matches the first output of FetchFrequencyErrorLE.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEPeakFrequencyErrorMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEPeakFrequencyErrorMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -762,19 +762,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetLEInitialFrequencyDriftMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This matches the initialFrequencyDriftMaximum output of FetchFrequencyErrorLE.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEInitialFrequencyDriftMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEInitialFrequencyDriftMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -796,20 +796,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetLEPeakFrequencyDriftMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This matches the third output of FetchFrequencyErrorLE. The LE and BR peak drift
 				// ids differ only by prefix.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEPeakFrequencyDriftMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEPeakFrequencyDriftMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -831,19 +831,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetLEPeakFrequencyDriftRateMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This matches the last output of FetchFrequencyErrorLE.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEPeakFrequencyDriftRateMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsLEPeakFrequencyDriftRateMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -865,19 +865,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPeakRmsDevmMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the peakRmsDevmMaximum output of FetchDevm.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakRmsDevmMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakRmsDevmMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -899,20 +899,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetRmsDevmMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// FetchDevm returns the peak RMS, peak and 99% DEVM values but not this mean. Use
 				// this getter when the mean is needed.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsRmsDevmMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsRmsDevmMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -934,19 +934,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPeakDevmMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the peakDevmMaximum output of FetchDevm.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakDevmMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakDevmMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -969,20 +969,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int Get99PercentDevm(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// 99% of symbols have a DEVM below the returned value. For example, with 1000
 				// symbols, 990 lie below it.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResults99PercentDevm, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResults99PercentDevm, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1009,21 +1009,21 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPercentageOfSymbolsBelow99PercentDevmLimit(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The value is a percentage from 0 to 100, not a count of symbols. The fixed DEVM
 				// limits it is compared against live outside this method and cannot be changed
 				// through it.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPercentageOfSymbolsBelow99PercentDevmLimit, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPercentageOfSymbolsBelow99PercentDevmLimit, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1059,19 +1059,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetAverageRmsMagnitudeErrorMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the first output of FetchDevmMagnitudeError.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsAverageRmsMagnitudeErrorMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsAverageRmsMagnitudeErrorMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1093,19 +1093,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPeakRmsMagnitudeErrorMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the second output of FetchDevmMagnitudeError.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakRmsMagnitudeErrorMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakRmsMagnitudeErrorMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1141,19 +1141,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetAverageRmsPhaseErrorMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the first output of FetchDevmPhaseError.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsAverageRmsPhaseErrorMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsAverageRmsPhaseErrorMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1176,19 +1176,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPeakRmsPhaseErrorMaximum(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This is the same value as the second output of FetchDevmPhaseError.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakRmsPhaseErrorMaximum, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPeakRmsPhaseErrorMaximum, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1224,20 +1224,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetIQOriginOffsetMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// No fetch method in this class returns the IQ origin offset. This getter is the
 				// only way to read it here, and it takes no timeout.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsIQOriginOffsetMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsIQOriginOffsetMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1259,20 +1259,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetClockDriftMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// No fetch method in this class returns clock drift. The value is read by property
 				// id only, with the same lock and selector handling as the other getters.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsClockDriftMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsClockDriftMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1297,20 +1297,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int GetPreambleStartTimeMean(string selectorString, out double value)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// A zero here does not by itself mean the preamble started at time zero. Check the
 				// phase alignment method before treating it as a measured start time.
-				__result = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPreambleStartTimeMean, __local_selectorString, out value);
+				returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.ModAccResultsPreambleStartTimeMean, updatedSelectorString, out value);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1321,20 +1321,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchBRAccessCodeBits(string selectorString, double timeout, ref sbyte[] brAccessCodeBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The access code bits come back as sbyte elements, one per bit. The array is
 				// passed by ref, so the fetch may replace it with one of another length.
-				__result = Session.Impl.ModAccFetchBRAccessCodeBits(__local_selectorString, timeout, ref brAccessCodeBits);
+				returnValue = Session.Impl.ModAccFetchBRAccessCodeBits(updatedSelectorString, timeout, ref brAccessCodeBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1344,20 +1344,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchBRHeaderBits(string selectorString, double timeout, ref sbyte[] brHeaderBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The header bits are returned through a ref sbyte array. Read the caller's
 				// variable after the call, because the array object may change.
-				__result = Session.Impl.ModAccFetchBRHeaderBits(__local_selectorString, timeout, ref brHeaderBits);
+				returnValue = Session.Impl.ModAccFetchBRHeaderBits(updatedSelectorString, timeout, ref brHeaderBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1367,20 +1367,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchBRPayloadBits(string selectorString, double timeout, ref sbyte[] brPayloadBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The payload bits use the same ref sbyte array contract and the same
 				// lock-for-the-whole-wait behavior as the other bit fetches.
-				__result = Session.Impl.ModAccFetchBRPayloadBits(__local_selectorString, timeout, ref brPayloadBits);
+				returnValue = Session.Impl.ModAccFetchBRPayloadBits(updatedSelectorString, timeout, ref brPayloadBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1410,24 +1410,24 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchConstellationTrace(string selectorString, double timeout, ref ComplexSingle[] constellation)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				// The read lock is held for the whole fetch, including any wait the timeout
 				// allows. A long or infinite timeout keeps the shared lock that long, and anything
 				// needing the exclusive side of SessionFunctionLock waits behind it.
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The timeout is passed through unchanged and is in seconds. The constellation
 				// array is passed by ref, so the fetch may hand back a different array. Read the
 				// caller's variable after the call, not a reference saved before it.
-				__result = Session.Impl.ModAccFetchConstellationTrace(__local_selectorString, timeout, ref constellation);
+				returnValue = Session.Impl.ModAccFetchConstellationTrace(updatedSelectorString, timeout, ref constellation);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1458,20 +1458,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchCSDetrendedPhaseTrace(string selectorString, double timeout, ref AnalogWaveform<float> csDetrendedPhase)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The waveform is passed by ref, so the fetch may supply a new AnalogWaveform
 				// object. Keep using the caller's variable after the call.
-				__result = Session.Impl.ModAccFetchCSDetrendedPhaseTrace(__local_selectorString, timeout, ref csDetrendedPhase);
+				returnValue = Session.Impl.ModAccFetchCSDetrendedPhaseTrace(updatedSelectorString, timeout, ref csDetrendedPhase);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1506,22 +1506,22 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchCSToneTrace(string selectorString, double timeout, ref AnalogWaveform<float> csToneAmplitude, ref AnalogWaveform<float> csTonePhase)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				// A single lock hold covers the fetch of both amplitude and phase. They come from
 				// one call instead of two separate locked reads.
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Both waveforms are passed by ref and may be replaced. Pass the amplitude and
 				// phase variables in this order, since swapping them still compiles.
-				__result = Session.Impl.ModAccFetchCSToneTrace(__local_selectorString, timeout, ref csToneAmplitude, ref csTonePhase);
+				returnValue = Session.Impl.ModAccFetchCSToneTrace(updatedSelectorString, timeout, ref csToneAmplitude, ref csTonePhase);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1553,20 +1553,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDemodulatedBitTrace(string selectorString, double timeout, ref sbyte[] demodulatedBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Each element is a demodulated bit stored as an sbyte. The array is passed by ref
 				// and may come back with a different length than it had on entry.
-				__result = Session.Impl.ModAccFetchDemodulatedBitTrace(__local_selectorString, timeout, ref demodulatedBits);
+				returnValue = Session.Impl.ModAccFetchDemodulatedBitTrace(updatedSelectorString, timeout, ref demodulatedBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1596,20 +1596,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDevmPerSymbolTrace(string selectorString, double timeout, ref float[] devmPerSymbol)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The DEVM per symbol is indexed by symbol. The float array is passed by ref, so
 				// its length after the call is set by the fetch, not by the caller.
-				__result = Session.Impl.ModAccFetchDevmPerSymbolTrace(__local_selectorString, timeout, ref devmPerSymbol);
+				returnValue = Session.Impl.ModAccFetchDevmPerSymbolTrace(updatedSelectorString, timeout, ref devmPerSymbol);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1644,22 +1644,22 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDf1maxTrace(string selectorString, double timeout, ref float[] time, ref float[] df1max)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				// The time axis and the df1max values are filled in one call under one lock hold,
 				// so they are not taken from two separate reads.
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Time is in microseconds. Both arrays are passed by ref and may be replaced, so
 				// use the caller's variables after the call to keep them paired.
-				__result = Session.Impl.ModAccFetchDf1maxTrace(__local_selectorString, timeout, ref time, ref df1max);
+				returnValue = Session.Impl.ModAccFetchDf1maxTrace(updatedSelectorString, timeout, ref time, ref df1max);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1694,20 +1694,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDf2maxTrace(string selectorString, double timeout, ref float[] time, ref float[] df2max)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This has the same pairing rule as FetchDf1maxTrace: time in microseconds and
 				// df2max values come back together from one call.
-				__result = Session.Impl.ModAccFetchDf2maxTrace(__local_selectorString, timeout, ref time, ref df2max);
+				returnValue = Session.Impl.ModAccFetchDf2maxTrace(updatedSelectorString, timeout, ref time, ref df2max);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1717,20 +1717,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchEdrAccessCodeBits(string selectorString, double timeout, ref sbyte[] edrAccessCodeBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// EDR access code bits are returned through a ref sbyte array that the fetch may
 				// replace.
-				__result = Session.Impl.ModAccFetchEdrAccessCodeBits(__local_selectorString, timeout, ref edrAccessCodeBits);
+				returnValue = Session.Impl.ModAccFetchEdrAccessCodeBits(updatedSelectorString, timeout, ref edrAccessCodeBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1740,20 +1740,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchEdrHeaderBits(string selectorString, double timeout, ref sbyte[] edrHeaderBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The header bits use the same ref array contract. Check the returned status
 				// before reading the array.
-				__result = Session.Impl.ModAccFetchEdrHeaderBits(__local_selectorString, timeout, ref edrHeaderBits);
+				returnValue = Session.Impl.ModAccFetchEdrHeaderBits(updatedSelectorString, timeout, ref edrHeaderBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1763,20 +1763,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchEdrPayloadBits(string selectorString, double timeout, ref sbyte[] edrPayloadBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The payload bits are returned through a ref sbyte array with the same lock and
 				// timeout behavior.
-				__result = Session.Impl.ModAccFetchEdrPayloadBits(__local_selectorString, timeout, ref edrPayloadBits);
+				returnValue = Session.Impl.ModAccFetchEdrPayloadBits(updatedSelectorString, timeout, ref edrPayloadBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1785,20 +1785,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchEdrSynchronizationSequenceBits(string selectorString, double timeout, ref sbyte[] edrSynchronizationSequenceBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The synchronization sequence bits come back through a ref array, and the status
 				// is returned unchanged.
-				__result = Session.Impl.ModAccFetchEdrSynchronizationSequenceBits(__local_selectorString, timeout, ref edrSynchronizationSequenceBits);
+				returnValue = Session.Impl.ModAccFetchEdrSynchronizationSequenceBits(updatedSelectorString, timeout, ref edrSynchronizationSequenceBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1808,20 +1808,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchEdrTrailerBits(string selectorString, double timeout, ref sbyte[] edrTrailerBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The trailer bits are returned through a ref sbyte array that the fetch may
 				// replace.
-				__result = Session.Impl.ModAccFetchEdrTrailerBits(__local_selectorString, timeout, ref edrTrailerBits);
+				returnValue = Session.Impl.ModAccFetchEdrTrailerBits(updatedSelectorString, timeout, ref edrTrailerBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1863,20 +1863,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyErrorTraceBR(string selectorString, double timeout, ref float[] time, ref float[] frequencyError)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The BR frequency error trace comes with its time axis in microseconds. Both are
 				// filled by one call and passed by ref.
-				__result = Session.Impl.ModAccFetchFrequencyErrorTraceBR(__local_selectorString, timeout, ref time, ref frequencyError);
+				returnValue = Session.Impl.ModAccFetchFrequencyErrorTraceBR(updatedSelectorString, timeout, ref time, ref frequencyError);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1912,20 +1912,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyErrorTraceLE(string selectorString, double timeout, ref float[] time, ref float[] frequencyError)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The LE frequency error trace pairs a time axis in microseconds with values from
 				// the same call. Both arrays are passed by ref.
-				__result = Session.Impl.ModAccFetchFrequencyErrorTraceLE(__local_selectorString, timeout, ref time, ref frequencyError);
+				returnValue = Session.Impl.ModAccFetchFrequencyErrorTraceLE(updatedSelectorString, timeout, ref time, ref frequencyError);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -1961,20 +1961,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyErrorWiPlusW0TraceEdr(string selectorString, double timeout, ref float[] time, ref float[] frequencyErrorWiPlusW0)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// This returns the EDR wi+w0 trace, not a w0-only trace. Time and values come from
 				// one call and are passed by ref.
-				__result = Session.Impl.ModAccFetchFrequencyErrorWiPlusW0TraceEdr(__local_selectorString, timeout, ref time, ref frequencyErrorWiPlusW0);
+				returnValue = Session.Impl.ModAccFetchFrequencyErrorWiPlusW0TraceEdr(updatedSelectorString, timeout, ref time, ref frequencyErrorWiPlusW0);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2004,20 +2004,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyTrace(string selectorString, double timeout, ref AnalogWaveform<float> frequency)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The frequency trace is returned as a ref AnalogWaveform rather than a separate
 				// time array. The fetch may replace the waveform object.
-				__result = Session.Impl.ModAccFetchFrequencyTrace(__local_selectorString, timeout, ref frequency);
+				returnValue = Session.Impl.ModAccFetchFrequencyTrace(updatedSelectorString, timeout, ref frequency);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2027,20 +2027,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLEAccessAddressBits(string selectorString, double timeout, ref sbyte[] leAccessAddressBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The access address bits are returned through a ref sbyte array that may be
 				// replaced.
-				__result = Session.Impl.ModAccFetchLEAccessAddressBits(__local_selectorString, timeout, ref leAccessAddressBits);
+				returnValue = Session.Impl.ModAccFetchLEAccessAddressBits(updatedSelectorString, timeout, ref leAccessAddressBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2050,20 +2050,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLECodingIndicatorBits(string selectorString, double timeout, ref sbyte[] leCodingIndicatorBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The coding indicator bits use the same ref array contract as the other bit
 				// fetches.
-				__result = Session.Impl.ModAccFetchLECodingIndicatorBits(__local_selectorString, timeout, ref leCodingIndicatorBits);
+				returnValue = Session.Impl.ModAccFetchLECodingIndicatorBits(updatedSelectorString, timeout, ref leCodingIndicatorBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2072,20 +2072,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLECrcBits(string selectorString, double timeout, ref sbyte[] leCrcBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The CRC bits come back through a ref sbyte array. Check the status before using
 				// it.
-				__result = Session.Impl.ModAccFetchLECrcBits(__local_selectorString, timeout, ref leCrcBits);
+				returnValue = Session.Impl.ModAccFetchLECrcBits(updatedSelectorString, timeout, ref leCrcBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2094,20 +2094,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLEPduBits(string selectorString, double timeout, ref sbyte[] lePduBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The PDU bits are returned through a ref sbyte array whose length is set by the
 				// fetch.
-				__result = Session.Impl.ModAccFetchLEPduBits(__local_selectorString, timeout, ref lePduBits);
+				returnValue = Session.Impl.ModAccFetchLEPduBits(updatedSelectorString, timeout, ref lePduBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2116,19 +2116,19 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLEPreambleBits(string selectorString, double timeout, ref sbyte[] lePreambleBits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The preamble bits are returned through a ref sbyte array that may be replaced.
-				__result = Session.Impl.ModAccFetchLEPreambleBits(__local_selectorString, timeout, ref lePreambleBits);
+				returnValue = Session.Impl.ModAccFetchLEPreambleBits(updatedSelectorString, timeout, ref lePreambleBits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2137,20 +2137,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLETerm1Bits(string selectorString, double timeout, ref sbyte[] leTerm1Bits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The Term1 bits use the ref sbyte array contract, and the status is passed back
 				// unchanged.
-				__result = Session.Impl.ModAccFetchLETerm1Bits(__local_selectorString, timeout, ref leTerm1Bits);
+				returnValue = Session.Impl.ModAccFetchLETerm1Bits(updatedSelectorString, timeout, ref leTerm1Bits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2159,20 +2159,20 @@ namespace NationalInstruments.RFmx.BTMX
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 		public int FetchLETerm2Bits(string selectorString, double timeout, ref sbyte[] leTerm2Bits)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The Term2 bits are returned through a ref sbyte array that the fetch may
 				// replace.
-				__result = Session.Impl.ModAccFetchLETerm2Bits(__local_selectorString, timeout, ref leTerm2Bits);
+				returnValue = Session.Impl.ModAccFetchLETerm2Bits(updatedSelectorString, timeout, ref leTerm2Bits);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2202,20 +2202,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchRmsDevmTrace(string selectorString, double timeout, ref float[] rmsDevm)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// The RMS DEVM trace is a ref float array. Its length after the call is set by the
 				// fetch.
-				__result = Session.Impl.ModAccFetchRmsDevmTrace(__local_selectorString, timeout, ref rmsDevm);
+				returnValue = Session.Impl.ModAccFetchRmsDevmTrace(updatedSelectorString, timeout, ref rmsDevm);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2259,20 +2259,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDevm(string selectorString, double timeout, out double peakRmsDevmMaximum, out double peakDevmMaximum, out double ninetyninePercentDevm)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Three outputs come from one call under one lock hold. If the fetch throws, none
 				// of the outs is usable by the caller.
-				__result = Session.Impl.ModAccFetchDevm(__local_selectorString, timeout, out peakRmsDevmMaximum, out peakDevmMaximum, out ninetyninePercentDevm);
+				returnValue = Session.Impl.ModAccFetchDevm(updatedSelectorString, timeout, out peakRmsDevmMaximum, out peakDevmMaximum, out ninetyninePercentDevm);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2322,20 +2322,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDevmMagnitudeError(string selectorString, double timeout, out double averageRmsMagnitudeErrorMean, out double peakRmsMagnitudeErrorMaximum)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Average and peak magnitude error come from one call. Separate getters would take
 				// the lock twice.
-				__result = Session.Impl.ModAccFetchDevmMagnitudeError(__local_selectorString, timeout, out averageRmsMagnitudeErrorMean, out peakRmsMagnitudeErrorMaximum);
+				returnValue = Session.Impl.ModAccFetchDevmMagnitudeError(updatedSelectorString, timeout, out averageRmsMagnitudeErrorMean, out peakRmsMagnitudeErrorMaximum);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2385,19 +2385,19 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDevmPhaseError(string selectorString, double timeout, out double averageRmsPhaseErrorMean, out double peakRmsPhaseErrorMaximum)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Average and peak phase error come from one call under a single lock hold.
-				__result = Session.Impl.ModAccFetchDevmPhaseError(__local_selectorString, timeout, out averageRmsPhaseErrorMean, out peakRmsPhaseErrorMaximum);
+				returnValue = Session.Impl.ModAccFetchDevmPhaseError(updatedSelectorString, timeout, out averageRmsPhaseErrorMean, out peakRmsPhaseErrorMaximum);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2432,20 +2432,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDf1(string selectorString, double timeout, out double df1avgMaximum, out double df1avgMinimum)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Only the df1avg maximum and minimum are returned here. The mean and the df1max
 				// statistics need their own getters.
-				__result = Session.Impl.ModAccFetchDf1(__local_selectorString, timeout, out df1avgMaximum, out df1avgMinimum);
+				returnValue = Session.Impl.ModAccFetchDf1(updatedSelectorString, timeout, out df1avgMaximum, out df1avgMinimum);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2486,20 +2486,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchDf2(string selectorString, double timeout, out double df2avgMinimum, out double percentageOfSymbolsAboveDf2maxThreshold)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Only the df2avg minimum and the threshold percentage are returned. The
 				// percentage is from 0 to 100, so 2 nibbles out of 50 reads back as 4.
-				__result = Session.Impl.ModAccFetchDf2(__local_selectorString, timeout, out df2avgMinimum, out percentageOfSymbolsAboveDf2maxThreshold);
+				returnValue = Session.Impl.ModAccFetchDf2(updatedSelectorString, timeout, out df2avgMinimum, out percentageOfSymbolsAboveDf2maxThreshold);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2545,20 +2545,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyErrorBR(string selectorString, double timeout, out double initialFrequencyErrorMaximum, out double peakFrequencyDriftMaximum, out double peakFrequencyDriftRateMaximum)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// All three BR frequency values come from one call, matching the three BR getters,
 				// while holding the lock for at most the timeout.
-				__result = Session.Impl.ModAccFetchFrequencyErrorBR(__local_selectorString, timeout, out initialFrequencyErrorMaximum, out peakFrequencyDriftMaximum, out peakFrequencyDriftRateMaximum);
+				returnValue = Session.Impl.ModAccFetchFrequencyErrorBR(updatedSelectorString, timeout, out initialFrequencyErrorMaximum, out peakFrequencyDriftMaximum, out peakFrequencyDriftRateMaximum);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2598,20 +2598,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyErrorEdr(string selectorString, double timeout, out double headerFrequencyErrorWiMaximum, out double peakFrequencyErrorWiPlusW0Maximum, out double peakFrequencyErrorW0Maximum)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// All three EDR values come from one call in the order wi, then wi+w0, then w0.
 				// Swapping out arguments still compiles.
-				__result = Session.Impl.ModAccFetchFrequencyErrorEdr(__local_selectorString, timeout, out headerFrequencyErrorWiMaximum, out peakFrequencyErrorWiPlusW0Maximum, out peakFrequencyErrorW0Maximum);
+				returnValue = Session.Impl.ModAccFetchFrequencyErrorEdr(updatedSelectorString, timeout, out headerFrequencyErrorWiMaximum, out peakFrequencyErrorWiPlusW0Maximum, out peakFrequencyErrorW0Maximum);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 
 		/// <summary>
@@ -2656,20 +2656,20 @@ namespace NationalInstruments.RFmx.BTMX
 		/// </param>
 		public int FetchFrequencyErrorLE(string selectorString, double timeout, out double peakFrequencyErrorMaximum, out double initialFrequencyDriftMaximum, out double peakFrequencyDriftMaximum, out double peakFrequencyDriftRateMaximum)
 		{
-			int __result;
+			int returnValue;
 			try
 			{
 				Session.SessionFunctionLock.EnterReadLock();
-				string __local_selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+				string updatedSelectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 				// Four LE values come from one call, but the LE initial frequency error is not
 				// among them. Read it with GetLEInitialFrequencyErrorMaximum.
-				__result = Session.Impl.ModAccFetchFrequencyErrorLE(__local_selectorString, timeout, out peakFrequencyErrorMaximum, out initialFrequencyDriftMaximum, out peakFrequencyDriftMaximum, out peakFrequencyDriftRateMaximum);
+				returnValue = Session.Impl.ModAccFetchFrequencyErrorLE(updatedSelectorString, timeout, out peakFrequencyErrorMaximum, out initialFrequencyDriftMaximum, out peakFrequencyDriftMaximum, out peakFrequencyDriftRateMaximum);
 			}
 			finally
 			{
 				Session.SessionFunctionLock.ExitReadLock();
 			}
-			return __result;
+			return returnValue;
 		}
 	}
 }

@@ -93,8 +93,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // through it can run at once.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetBool(RFmxBTMXPropertyId.PowerRampMeasurementEnabled, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetBool(RFmxBTMXPropertyId.PowerRampMeasurementEnabled, updatedSelectorString, out value);
             }
             finally
             {
@@ -132,8 +132,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // threads are not ordered by this lock.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.SetBool(RFmxBTMXPropertyId.PowerRampMeasurementEnabled, selectorStringInMemory, value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.SetBool(RFmxBTMXPropertyId.PowerRampMeasurementEnabled, updatedSelectorString, value);
             }
             finally
             {
@@ -170,10 +170,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 int enumValue;
                 // The synchronization type is read as a plain int and turned into the enum below.
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampBurstSynchronizationType, selectorStringInMemory, out enumValue);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampBurstSynchronizationType, updatedSelectorString, out enumValue);
 
                 // The cast runs even when the read failed, so value is only meaningful when the
                 // status is zero. An unknown int still casts without error.
@@ -214,10 +214,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // This setter takes only the read lock, as with SetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The enum is sent as its underlying int, so its numbers must stay the same as
                 // those the property store expects.
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampBurstSynchronizationType, selectorStringInMemory, (int)value);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampBurstSynchronizationType, updatedSelectorString, (int)value);
             }
             finally
             {
@@ -257,8 +257,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // public and callable. It uses the same read-lock pattern.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampUpperThresholdLevel, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampUpperThresholdLevel, updatedSelectorString, out value);
             }
             finally
             {
@@ -299,10 +299,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // here.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The threshold is passed on as given; whether it is above the lower threshold is
                 // checked, if at all, only by the property store.
-                returnValue = Session.Properties.SetDouble(RFmxBTMXPropertyId.PowerRampUpperThresholdLevel, selectorStringInMemory, value);
+                returnValue = Session.Properties.SetDouble(RFmxBTMXPropertyId.PowerRampUpperThresholdLevel, updatedSelectorString, value);
             }
             finally
             {
@@ -342,8 +342,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // uses the same read-lock pattern.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampLowerThresholdLevel, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampLowerThresholdLevel, updatedSelectorString, out value);
             }
             finally
             {
@@ -383,8 +383,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // not compare the value with the upper threshold.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.SetDouble(RFmxBTMXPropertyId.PowerRampLowerThresholdLevel, selectorStringInMemory, value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.SetDouble(RFmxBTMXPropertyId.PowerRampLowerThresholdLevel, updatedSelectorString, value);
             }
             finally
             {
@@ -421,9 +421,9 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 int enumValue;
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampAveragingEnabled, selectorStringInMemory, out enumValue);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampAveragingEnabled, updatedSelectorString, out enumValue);
 
                 // The cast runs even when the read failed, so check the status before using value.
                 value = (RFmxBTMXPowerRampAveragingEnabled)enumValue;
@@ -463,11 +463,11 @@ namespace NationalInstruments.RFmx.BTMX
                 // This setter takes only the read lock, as with SetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
 
                 // The enum is sent as its underlying int, so its numbers must stay the same as
                 // those the property store expects.
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampAveragingEnabled, selectorStringInMemory, (int)value);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampAveragingEnabled, updatedSelectorString, (int)value);
             }
             finally
             {
@@ -504,8 +504,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampAveragingCount, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampAveragingCount, updatedSelectorString, out value);
             }
             finally
             {
@@ -543,8 +543,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // range check at this layer.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampAveragingCount, selectorStringInMemory, value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampAveragingCount, updatedSelectorString, value);
             }
             finally
             {
@@ -588,8 +588,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetMeasurementEnabled.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampNumberOfAnalysisThreads, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetInt(RFmxBTMXPropertyId.PowerRampNumberOfAnalysisThreads, updatedSelectorString, out value);
             }
             finally
             {
@@ -634,8 +634,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // this layer.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampNumberOfAnalysisThreads, selectorStringInMemory, value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.SetInt(RFmxBTMXPropertyId.PowerRampNumberOfAnalysisThreads, updatedSelectorString, value);
             }
             finally
             {
@@ -676,10 +676,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // This method sets two settings in one call and holds the read lock for that one
                 // call only.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Averaging on/off and the count both go through one call, so the caller gets one
                 // status for both settings.
-                returnValue = Session.Impl.PowerRampConfigureAveraging(selectorStringInMemory, (int)averagingEnabled, averagingCount);
+                returnValue = Session.Impl.PowerRampConfigureAveraging(updatedSelectorString, (int)averagingEnabled, averagingCount);
             }
             finally
             {
@@ -715,10 +715,10 @@ namespace NationalInstruments.RFmx.BTMX
             {
                 // Same read-lock pattern as ConfigureAveraging.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // This configure call and SetBurstSynchronizationType act on the same setting, as
                 // their shared doc text shows, so either can be used.
-                returnValue = Session.Impl.PowerRampConfigureBurstSynchronizationType(selectorStringInMemory, (int)burstSynchronizationType);
+                returnValue = Session.Impl.PowerRampConfigureBurstSynchronizationType(updatedSelectorString, (int)burstSynchronizationType);
             }
             finally
             {
@@ -771,10 +771,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // meaningful after Power Ramp Measure.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // A failed read shows only in the returned status, so the out value must not be
                 // trusted when that status is nonzero.
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampResultsRiseTimeMean, selectorStringInMemory, out value);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampResultsRiseTimeMean, updatedSelectorString, out value);
             }
             finally
             {
@@ -812,8 +812,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetRiseTimeMean.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampResultsFallTimeMean, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampResultsFallTimeMean, updatedSelectorString, out value);
             }
             finally
             {
@@ -852,8 +852,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // property, not a value derived from GetFallTimeMean.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampResults40dBFallTimeMean, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.PowerRampResults40dBFallTimeMean, updatedSelectorString, out value);
             }
             finally
             {

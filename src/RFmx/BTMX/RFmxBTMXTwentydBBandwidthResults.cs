@@ -51,10 +51,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // The selector is checked and merged with the session's signal configuration name
                 // before use, so the property read targets this session's signal and not the raw
                 // string the caller passed.
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The status code is passed back unchanged rather than thrown, so a nonzero value
                 // is the caller's only sign that the value may not be valid.
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsPeakPower, selectorStringInMemory, out value);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsPeakPower, updatedSelectorString, out value);
             }
             finally
             {
@@ -97,11 +97,11 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetPeakPower; only the property identifier differs.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The property read reports failure through the returned status and does not
                 // throw, so a caller that ignores the status cannot tell a failed read from a real
                 // reading.
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsBandwidth, selectorStringInMemory, out value);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsBandwidth, updatedSelectorString, out value);
             }
             finally
             {
@@ -142,8 +142,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetPeakPower; only the property identifier differs.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsHighFrequency, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsHighFrequency, updatedSelectorString, out value);
             }
             finally
             {
@@ -184,8 +184,8 @@ namespace NationalInstruments.RFmx.BTMX
                 // Same read-lock pattern as GetPeakPower; only the property identifier differs.
                 Session.SessionFunctionLock.EnterReadLock();
 
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsLowFrequency, selectorStringInMemory, out value);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                returnValue = Session.Properties.GetDouble(RFmxBTMXPropertyId.TwentydBBandwidthResultsLowFrequency, updatedSelectorString, out value);
             }
             finally
             {
@@ -234,11 +234,11 @@ namespace NationalInstruments.RFmx.BTMX
                 Session.SessionFunctionLock.EnterReadLock();
                 // Validation runs inside the try, so an invalid selector still reaches the finally
                 // and releases the lock.
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The spectrum goes by ref so the implementation can fill the caller's object or
                 // replace it; callers should read it again after the call and not keep an older
                 // reference.
-                returnValue = Session.Impl.TwentydBBandwidthFetchSpectrum(selectorStringInMemory, timeout, ref spectrum);
+                returnValue = Session.Impl.TwentydBBandwidthFetchSpectrum(updatedSelectorString, timeout, ref spectrum);
             }
             finally
             {
@@ -289,10 +289,10 @@ namespace NationalInstruments.RFmx.BTMX
                 // The read lock covers the whole wait for completion, as in FetchSpectrum, so the
                 // timeout also bounds how long writers on this session are held off.
                 Session.SessionFunctionLock.EnterReadLock();
-                var selectorStringInMemory = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                var updatedSelectorString = Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // All four results come from one call, so they belong to the same acquisition;
                 // reading them through four separate getters gives no such guarantee.
-                returnValue = Session.Impl.TwentydBBandwidthFetchMeasurement(selectorStringInMemory, timeout, out peakPower, out bandwidth, out highFrequency, out lowFrequency);
+                returnValue = Session.Impl.TwentydBBandwidthFetchMeasurement(updatedSelectorString, timeout, out peakPower, out bandwidth, out highFrequency, out lowFrequency);
             }
             finally
             {
