@@ -14,7 +14,7 @@ namespace NationalInstruments.RFmx.BTMX
         /// The session is set once in the constructor and never reassigned here. Every sub-object
         /// built from one session shares its lock and properties.
         /// </summary>
-        private global::NationalInstruments.RFmx.BTMX.RFmxBTMX _session;
+        private RFmxBTMX _session;
     
         /// <summary>
         /// Internal, so only this assembly reaches the session through a sub-object.
@@ -31,7 +31,7 @@ namespace NationalInstruments.RFmx.BTMX
         /// session is stored without a null check. A null session fails only later, when a member
         /// of Session is used.
         /// </summary>
-        internal RFmxBTMXSubObject(global::NationalInstruments.RFmx.BTMX.RFmxBTMX session)
+        internal RFmxBTMXSubObject(RFmxBTMX session)
         {
             _session = session;
         }

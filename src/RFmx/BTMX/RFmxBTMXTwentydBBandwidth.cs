@@ -16,7 +16,7 @@ namespace NationalInstruments.RFmx.BTMX
         /// The configuration and results objects share this object's session, so they use the same
         /// lock and the same properties.
         /// </summary>
-        internal RFmxBTMXTwentydBBandwidth(global::NationalInstruments.RFmx.BTMX.RFmxBTMX session) : base(session)
+        internal RFmxBTMXTwentydBBandwidth(RFmxBTMX session) : base(session)
         {
             // Created once, so Configuration always returns this same instance.
             _twentydBBandwidthConfiguration = new RFmxBTMXTwentydBBandwidthConfiguration(session);
@@ -46,7 +46,7 @@ namespace NationalInstruments.RFmx.BTMX
     /// <summary>Configures the 20 dB bandwidth measurement.</summary>
     public sealed class RFmxBTMXTwentydBBandwidthConfiguration : RFmxBTMXSubObject
     {
-        internal RFmxBTMXTwentydBBandwidthConfiguration(global::NationalInstruments.RFmx.BTMX.RFmxBTMX session) : base(session)
+        internal RFmxBTMXTwentydBBandwidthConfiguration(RFmxBTMX session) : base(session)
         {
         }
         
@@ -56,7 +56,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Uses the 20 dB bandwidth property ID, so this property is separate from the TXP
                 // flag with the same method name.
                 return Session.Properties.GetBool(RFmxBTMXPropertyId.TwentydBBandwidthMeasurementEnabled, selectorString, out value);
@@ -73,7 +73,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.SetBool(RFmxBTMXPropertyId.TwentydBBandwidthMeasurementEnabled, selectorString, value); 
             }
             finally
@@ -88,7 +88,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 int propertyValue;
                 int status = Session.Properties.GetInt(RFmxBTMXPropertyId.TwentydBBandwidthAveragingEnabled, selectorString, out propertyValue);
                 // The integer is cast without a range check, so an unnamed value passes through
@@ -109,7 +109,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Sent as the underlying integer, which is the same number GetAveragingEnabled
                 // casts back into this enum.
                 return Session.Properties.SetInt(RFmxBTMXPropertyId.TwentydBBandwidthAveragingEnabled, selectorString, (int)value); 
@@ -126,7 +126,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetInt(RFmxBTMXPropertyId.TwentydBBandwidthAveragingCount, selectorString, out value);
             }
             finally
@@ -141,7 +141,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The count is not checked here, so any range limit shows up only in the returned
                 // status.
                 return Session.Properties.SetInt(RFmxBTMXPropertyId.TwentydBBandwidthAveragingCount, selectorString, value); 
@@ -158,7 +158,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The flag read here is the one the matching setter writes for this selector.
                 return Session.Properties.GetBool(RFmxBTMXPropertyId.TwentydBBandwidthAllTracesEnabled, selectorString, out value);
             }
@@ -174,7 +174,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.SetBool(RFmxBTMXPropertyId.TwentydBBandwidthAllTracesEnabled, selectorString, value); 
             }
             finally
@@ -189,7 +189,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetInt(RFmxBTMXPropertyId.TwentydBBandwidthNumberOfAnalysisThreads, selectorString, out value);
             }
             finally
@@ -204,7 +204,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Passed on unchecked, so any limit on the thread count is reported only through
                 // status.
                 return Session.Properties.SetInt(RFmxBTMXPropertyId.TwentydBBandwidthNumberOfAnalysisThreads, selectorString, value); 
@@ -221,9 +221,9 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                // Sets the enabled flag and the count together through Impl in one locked call.
-                // Calling the two setters separately would leave a gap between the two writes.
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                // Sets the enabled flag and the count together through Impl in one driver call,
+                // which returns one status for both settings.
                 return Session.Impl.TwentydBBandwidthConfigureAveraging(selectorString, (int)averagingEnabled, averagingCount); 
             }
             finally

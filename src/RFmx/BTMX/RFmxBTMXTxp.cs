@@ -16,7 +16,7 @@ namespace NationalInstruments.RFmx.BTMX
         /// Both child objects get the same session as this object, so configuration and results
         /// always act on one session.
         /// </summary>
-        internal RFmxBTMXTxp(global::NationalInstruments.RFmx.BTMX.RFmxBTMX session) : base(session)
+        internal RFmxBTMXTxp(RFmxBTMX session) : base(session)
         {
             // Built once here, so Configuration always returns the same instance.
             _txpConfiguration = new RFmxBTMXTxpConfiguration(session);
@@ -46,7 +46,7 @@ namespace NationalInstruments.RFmx.BTMX
     /// <summary>Configures the power versus time measurement.</summary>
     public sealed class RFmxBTMXTxpConfiguration : RFmxBTMXSubObject
     {
-        internal RFmxBTMXTxpConfiguration(global::NationalInstruments.RFmx.BTMX.RFmxBTMX session) : base(session)
+        internal RFmxBTMXTxpConfiguration(RFmxBTMX session) : base(session)
         {
         }
         
@@ -55,16 +55,16 @@ namespace NationalInstruments.RFmx.BTMX
          {
             try
             {
-                // This setter also takes only the shared read lock, as every call in this file
+                // This getter also takes only the shared read lock, as every call in this file
                 // does. Other calls on the same session can therefore run at the same time as this
                 // one, and only a holder of the write lock keeps them out.
                 Session.SessionFunctionLock.EnterReadLock();
                 // The selector is checked and rewritten while the lock is held, and only the
                 // rewritten string is passed on. Passing the caller's original string instead
                 // would skip the signal-name handling.
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Uses the TXP property ID. The 20 dB bandwidth class has a method with the same
-                // name that writes a different property.
+                // name that reads a different property.
                 return Session.Properties.GetBool(RFmxBTMXPropertyId.TxpMeasurementEnabled, selectorString, out value);
             }
             finally
@@ -84,7 +84,7 @@ namespace NationalInstruments.RFmx.BTMX
                 // writes on the session. Any ordering between two threads changing the same
                 // property has to come from the caller.
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.SetBool(RFmxBTMXPropertyId.TxpMeasurementEnabled, selectorString, value); 
             }
             finally
@@ -99,7 +99,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // A plain int receives the raw value because the property store reads integers,
                 // and the enum is produced from it afterwards.
                 int propertyValue;
@@ -123,7 +123,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The enum goes over as its underlying integer, so this setter and the getter
                 // above only agree while the enum values match the property's integer codes.
                 return Session.Properties.SetInt(RFmxBTMXPropertyId.TxpBurstSynchronizationType, selectorString, (int)value); 
@@ -140,7 +140,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 int propertyValue;
                 int status = Session.Properties.GetInt(RFmxBTMXPropertyId.TxpAveragingEnabled, selectorString, out propertyValue);
                 // Same unchecked cast as the other enum getters: the value is assigned whatever
@@ -160,7 +160,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The enum is sent as its underlying integer, and the getter casts it straight
                 // back, so both sides must keep the same numbering.
                 return Session.Properties.SetInt(RFmxBTMXPropertyId.TxpAveragingEnabled, selectorString, (int)value); 
@@ -177,7 +177,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // value is filled by the property store, and the returned status tells whether it
                 // is valid.
                 return Session.Properties.GetInt(RFmxBTMXPropertyId.TxpAveragingCount, selectorString, out value);
@@ -194,7 +194,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The count is passed on unchecked. Zero, negative and very large values reach the
                 // property store, which decides whether to accept them and reports the outcome in
                 // the returned status.
@@ -212,7 +212,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The flag read here is the one SetAllTracesEnabled writes, for the same selector.
                 return Session.Properties.GetBool(RFmxBTMXPropertyId.TxpAllTracesEnabled, selectorString, out value);
             }
@@ -228,7 +228,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.SetBool(RFmxBTMXPropertyId.TxpAllTracesEnabled, selectorString, value); 
             }
             finally
@@ -243,7 +243,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetInt(RFmxBTMXPropertyId.TxpNumberOfAnalysisThreads, selectorString, out value);
             }
             finally
@@ -258,7 +258,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The thread count is passed on unchecked, so any limit is applied by the property
                 // store and shows up only in the returned status.
                 return Session.Properties.SetInt(RFmxBTMXPropertyId.TxpNumberOfAnalysisThreads, selectorString, value); 
@@ -275,10 +275,9 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
-                // Sets the averaging enabled flag and the count in one call through Impl, under
-                // one lock acquisition. This differs from calling the two setters one after the
-                // other, where another call could run in between.
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                // Sets the averaging enabled flag and the count in one call through Impl, so one
+                // driver call returns one status for both settings.
                 return Session.Impl.TxpConfigureAveraging(selectorString, (int)averagingEnabled, averagingCount); 
             }
             finally
@@ -293,7 +292,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Goes through Impl, not the property setter, though both write the burst
                 // synchronization type. The enum is passed as its integer value.
                 return Session.Impl.TxpConfigureBurstSynchronizationType(selectorString, (int)burstSynchronizationType); 
@@ -308,7 +307,7 @@ namespace NationalInstruments.RFmx.BTMX
     /// <summary>Contains all power versus time measurement results.</summary>
     public sealed class RFmxBTMXTxpResults : RFmxBTMXSubObject
     {
-        internal RFmxBTMXTxpResults(global::NationalInstruments.RFmx.BTMX.RFmxBTMX session) : base(session)
+        internal RFmxBTMXTxpResults(RFmxBTMX session) : base(session)
         {
         }
         
@@ -318,7 +317,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Reads the single stored result, so it returns whatever the last measurement left
                 // there. Status reports it when no such result is available.
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsAveragePowerMean, selectorString, out value);
@@ -335,7 +334,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsAveragePowerMaximum, selectorString, out value);
             }
             finally
@@ -350,7 +349,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsAveragePowerMinimum, selectorString, out value);
             }
             finally
@@ -365,7 +364,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsPeakPowerMaximum, selectorString, out value);
             }
             finally
@@ -380,7 +379,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsPeakToAveragePowerRatioMaximum, selectorString, out value);
             }
             finally
@@ -395,7 +394,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsEdrGfskAveragePowerMean, selectorString, out value);
             }
             finally
@@ -410,7 +409,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsEdrDpskAveragePowerMean, selectorString, out value);
             }
             finally
@@ -425,7 +424,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsEdrDpskGfskAveragePowerRatioMean, selectorString, out value);
             }
             finally
@@ -440,7 +439,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsLECteReferencePeriodAveragePowerMean, selectorString, out value);
             }
             finally
@@ -455,7 +454,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsLECteReferencePeriodPeakAbsolutePowerDeviationMaximum, selectorString, out value);
             }
             finally
@@ -470,7 +469,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsLECteTransmitSlotAveragePowerMean, selectorString, out value);
             }
             finally
@@ -485,7 +484,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 return Session.Properties.GetDouble(RFmxBTMXPropertyId.TxpResultsLECteTransmitSlotPeakAbsolutePowerDeviationMaximum, selectorString, out value);
             }
             finally
@@ -500,7 +499,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Both arrays are passed by ref, so the callee may replace them with new arrays.
                 // Callers should read the references again after the call and not keep older ones.
                 // The method description says each array holds one value per carrier offset.
@@ -518,7 +517,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The waveform is passed by ref, so the callee may put a new object in power.
                 // timeout is passed on unchanged, and its units and meaning are decided by Impl.
                 return Session.Impl.TxpFetchPowerTrace(selectorString, timeout, ref power);
@@ -535,7 +534,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The three out values come back together from one fetch, so they belong to the
                 // same result. Reading them with three separate getters could mix results from
                 // different measurements.
@@ -553,7 +552,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Both outputs come from one fetch, unlike the two matching getters, which read
                 // them one at a time.
                 return Session.Impl.TxpFetchLECteReferencePeriodPowers(selectorString, timeout, out referencePeriodAveragePowerMean, out referencePeriodPeakAbsolutePowerDeviationMaximum);
@@ -570,7 +569,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // Returns the scalar transmit slot results. FetchLECteTransmitSlotPowersArray
                 // returns the same quantities as one entry per carrier offset.
                 return Session.Impl.TxpFetchLECteTransmitSlotPowers(selectorString, timeout, out transmitSlotAveragePowerMean, out transmitSlotPeakAbsolutePowerDeviationMaximum);
@@ -587,7 +586,7 @@ namespace NationalInstruments.RFmx.BTMX
             try
             {
                 Session.SessionFunctionLock.EnterReadLock();
-                selectorString = global::NationalInstruments.RFmx.BTMX.Internal.RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
+                selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, Session.SignalConfigurationName);
                 // The four results arrive from one fetch, so they belong together. The separate
                 // getters each read one property under their own lock acquisition.
                 return Session.Impl.TxpFetchPowers(selectorString, timeout, out averagePowerMean, out averagePowerMaximum, out averagePowerMinimum, out peakToAveragePowerRatioMaximum);
