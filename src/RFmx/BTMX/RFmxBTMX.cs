@@ -2800,8 +2800,6 @@ namespace NationalInstruments.RFmx.BTMX
             {
                 SessionFunctionLock.EnterReadLock();
                 selectorString = RFmxBTMXParameterCheck.ValidateAndUpdateSelectorString(selectorString, SignalConfigurationName);
-                // This getter has no EditorBrowsable attribute, unlike the other obsolete
-                // accessors, so it still appears in IntelliSense.
                 int errorCode = Properties.GetInt(RFmxBTMXPropertyId.LimitedConfigurationChange, selectorString, out var tmpValue);
                 value = (RFmxBTMXLimitedConfigurationChange)tmpValue;
                 return errorCode;

@@ -268,8 +268,6 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             RFmxInstrMXGrpcSessionInfo sessionInfo,
             string selectorString)
         {
-            // The client lookup is split over two lines only. It behaves the same as in the other
-            // methods.
             NiRFmxBluetoothClient client =
             sessionInfo.GrpcConnection.GetClient<NiRFmxBluetoothClient>();
             AbortMeasurementsRequest request = new AbortMeasurementsRequest
