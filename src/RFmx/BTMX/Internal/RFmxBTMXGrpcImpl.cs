@@ -975,14 +975,14 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // Data and timing are loaded through the service without raising change events. A
                 // single OnChanged then signals the whole update, so listeners never see data
                 // paired with old timing.
-                IAnalogWaveformService2<float> analogWaveform = ((IServiceProvider)power).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-                analogWaveform.LoadDataNoChangedEvent(powerData);
+                IAnalogWaveformService2<float> analogWaveformService = power.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                analogWaveformService.LoadDataNoChangedEvent(powerData);
                 // The timing is regular: each sample is spaced dx seconds apart, starting at x0
                 // seconds.
-                analogWaveform.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
+                analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
                 // The range covers the sample count after loading, so it spans the new data rather
                 // than the old length.
-                analogWaveform.OnChanged(0, power.SampleCount, WaveformChangeType.ScaleIsDirty);
+                analogWaveformService.OnChanged(0, power.SampleCount, WaveformChangeType.ScaleIsDirty);
             }
             return returnValue;
         }
@@ -1056,10 +1056,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             {
                 // If the buffer is not initialized by the user, create a new wfm object with correct vector size
                 csDetrendedPhase = csDetrendedPhase ?? new AnalogWaveform<float>(actualArraySize);
-                IAnalogWaveformService2<float> analogWaveform = ((IServiceProvider)csDetrendedPhase).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-                analogWaveform.LoadDataNoChangedEvent(csDetrendedPhaseData);
-                analogWaveform.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
-                analogWaveform.OnChanged(0, csDetrendedPhase.SampleCount, WaveformChangeType.ScaleIsDirty);
+                IAnalogWaveformService2<float> analogWaveformService = csDetrendedPhase.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                analogWaveformService.LoadDataNoChangedEvent(csDetrendedPhaseData);
+                analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
+                analogWaveformService.OnChanged(0, csDetrendedPhase.SampleCount, WaveformChangeType.ScaleIsDirty);
             }
             return returnValue;
         }
@@ -1078,14 +1078,14 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             {
                 // If the buffer is not initialized by the user, create a new wfm object with correct vector size
                 csToneAmplitude = csToneAmplitude ?? new AnalogWaveform<float>(actualArraySize);
-                IAnalogWaveformService2<float> csToneAmplitudeService = ((IServiceProvider)csToneAmplitude).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                IAnalogWaveformService2<float> csToneAmplitudeService = csToneAmplitude.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
                 csToneAmplitudeService.LoadDataNoChangedEvent(csToneAmplitudeData);
                 csToneAmplitudeService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
                 csToneAmplitudeService.OnChanged(0, csToneAmplitude.SampleCount, WaveformChangeType.ScaleIsDirty);
                 
                 // If the buffer is not initialized by the user, create a new wfm object with correct vector size
                 csTonePhase = csTonePhase ?? new AnalogWaveform<float>(actualArraySize);
-                IAnalogWaveformService2<float> csTonePhaseService = ((IServiceProvider)csTonePhase).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                IAnalogWaveformService2<float> csTonePhaseService = csTonePhase.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
                 csTonePhaseService.LoadDataNoChangedEvent(csTonePhaseData);
                 csTonePhaseService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
                 csTonePhaseService.OnChanged(0, csTonePhase.SampleCount, WaveformChangeType.ScaleIsDirty);
@@ -1284,10 +1284,10 @@ namespace NationalInstruments.RFmx.BTMX.Internal
             {
                 // If the buffer is not initialized by the user, create a new wfm object with correct vector size
                 frequency = frequency ?? new AnalogWaveform<float>(actualArraySize);
-                IAnalogWaveformService2<float> analogWaveform = ((IServiceProvider)frequency).GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
-                analogWaveform.LoadDataNoChangedEvent(frequencyData);
-                analogWaveform.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
-                analogWaveform.OnChanged(0, frequency.SampleCount, WaveformChangeType.ScaleIsDirty);
+                IAnalogWaveformService2<float> analogWaveformService = frequency.GetService(typeof(IAnalogWaveformService2<float>)) as IAnalogWaveformService2<float>;
+                analogWaveformService.LoadDataNoChangedEvent(frequencyData);
+                analogWaveformService.SetTimingNoChangedEvent(PrecisionWaveformTiming.CreateWithRegularInterval(new PrecisionTimeSpan(dx), new PrecisionTimeSpan(x0)));
+                analogWaveformService.OnChanged(0, frequency.SampleCount, WaveformChangeType.ScaleIsDirty);
             }
             return returnValue;
         }
@@ -1418,7 +1418,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 spectrum = spectrum ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> spectrumService = ((IServiceProvider)spectrum).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                ISpectrumService<float> spectrumService = spectrum.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
                 spectrumService.LoadDataNoChangedEvent(spectrumData);
                 spectrumService.SetStartFrequencyNoChangedEvent(x0);
                 spectrumService.SetFrequencyIncrementNoChangedEvent(dx);
@@ -1443,7 +1443,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 spectrum = spectrum ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> spectrumService = ((IServiceProvider)spectrum).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                ISpectrumService<float> spectrumService = spectrum.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
                 spectrumService.LoadDataNoChangedEvent(spectrumData);
                 spectrumService.SetStartFrequencyNoChangedEvent(x0);
                 spectrumService.SetFrequencyIncrementNoChangedEvent(dx);
@@ -1466,7 +1466,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 absolutePower = absolutePower ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> spectrumService = ((IServiceProvider)absolutePower).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                ISpectrumService<float> spectrumService = absolutePower.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
                 spectrumService.LoadDataNoChangedEvent(absolutePowerData);
                 spectrumService.SetStartFrequencyNoChangedEvent(x0);
                 spectrumService.SetFrequencyIncrementNoChangedEvent(dx);
@@ -1490,7 +1490,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 limitWithExceptionMask = limitWithExceptionMask ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> limitWithExceptionMaskService = ((IServiceProvider)limitWithExceptionMask).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                ISpectrumService<float> limitWithExceptionMaskService = limitWithExceptionMask.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
                 limitWithExceptionMaskService.LoadDataNoChangedEvent(limitWithExceptionMaskData);
                 limitWithExceptionMaskService.SetStartFrequencyNoChangedEvent(x0);
                 limitWithExceptionMaskService.SetFrequencyIncrementNoChangedEvent(dx);
@@ -1499,7 +1499,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 limitWithoutExceptionMask = limitWithoutExceptionMask ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> limitWithoutExceptionMaskService = ((IServiceProvider)limitWithoutExceptionMask).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                ISpectrumService<float> limitWithoutExceptionMaskService = limitWithoutExceptionMask.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
                 limitWithoutExceptionMaskService.LoadDataNoChangedEvent(limitWithoutExceptionMaskData);
                 limitWithoutExceptionMaskService.SetStartFrequencyNoChangedEvent(x0);
                 limitWithoutExceptionMaskService.SetFrequencyIncrementNoChangedEvent(dx);
@@ -1546,7 +1546,7 @@ namespace NationalInstruments.RFmx.BTMX.Internal
                 // If the buffer is not initialized by the user, create a new spectrum object with correct vector size
                 spectrum = spectrum ?? new Spectrum<float>(actualArraySize);
                 
-                ISpectrumService<float> spectrumService = ((IServiceProvider)spectrum).GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
+                ISpectrumService<float> spectrumService = spectrum.GetService(typeof(ISpectrumService<float>)) as ISpectrumService<float>;
                 spectrumService.LoadDataNoChangedEvent(spectrumData);
                 spectrumService.SetStartFrequencyNoChangedEvent(x0);
                 spectrumService.SetFrequencyIncrementNoChangedEvent(dx);
