@@ -28,7 +28,7 @@ namespace NationalInstruments
     }
 
     /// <summary>A waveform of real samples with regular timing.</summary>
-    public sealed class AnalogWaveform<TData> : IServiceProvider, IAnalogWaveformService2<TData>
+    public sealed class AnalogWaveform<TData> : IAnalogWaveformService2<TData>
     {
         private TData[] _data;
 
@@ -71,7 +71,7 @@ namespace NationalInstruments
     }
 
     /// <summary>A spectrum of evenly spaced frequency bins.</summary>
-    public sealed class Spectrum<TData> : IServiceProvider, ISpectrumService<TData>
+    public sealed class Spectrum<TData> : ISpectrumService<TData>
     {
         private TData[] _data;
 
